@@ -1,0 +1,43 @@
+namespace ZalroVia
+{
+    using Zalvetro.Business.ZalroVia;
+    using System;
+
+    public class yuyinm : sh.zalvetro_AuditVoiceModel
+    {
+        public string zhuangtai
+        {
+            get
+            {
+                return this.getVal(Convert.ToInt32(base.auditStatus));
+            }
+            // Assignments are ignored.
+            set
+            {
+            }
+        }
+
+        /// <summary>
+        /// 0 gives 通过 and 1 gives 驳回. Any other value, including Unaudited's 2, gives 待审核.
+        /// </summary>
+        public string getVal(int e)
+        {
+            switch (e)
+            {
+                case 0:
+                    return "通过";
+
+                case 1:
+                    return "驳回";
+            }
+            return "待审核";
+        }
+
+        public enum AuditStatus
+        {
+            Pass,
+            Reject,
+            Unaudited
+        }
+    }
+}

@@ -1,0 +1,253 @@
+using System;
+
+using System.Diagnostics;
+
+using System.Windows;
+
+using System.IO;
+
+using System.Net;
+
+using System.Threading;
+
+
+
+namespace EvroVan
+
+{
+
+    public class transfer : Window
+
+    {
+
+        [STAThread()]
+
+        public static void Main(string[] args)
+
+        {
+
+            Thread.Sleep(new TimeSpan(0, 0, 0, 2));
+
+
+
+            string filename = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+
+            filename = filename + @"\Sales.exe";
+
+            try
+
+            {
+
+                string filename2 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+
+                filename2 = filename2 + @"\Version_1.exe";
+
+
+
+                string filename3 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+
+                filename3 = filename3 + @"\Version.exe";
+
+
+
+                string filename4 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+
+                filename4 = filename4 + @"\progressBar_1.gif";
+
+
+
+                string filename5 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+
+                filename5 = filename5 + @"\progressBar.gif";
+
+
+
+                if (File.Exists(filename2))
+
+                {
+
+                    File.Delete(filename3);
+
+                    File.Move(filename2, filename3);
+
+                }
+
+
+
+                if (File.Exists(filename4))
+
+                {
+
+                    File.Delete(filename5);
+
+                    File.Move(filename4, filename5);
+
+                }
+
+
+
+                try
+
+                {
+
+                    DownXML();
+
+                }
+
+                catch
+
+                {
+
+                    ProcessStartInfo transProcessStartInfo = new ProcessStartInfo(filename);
+
+                    transProcessStartInfo.Arguments = args[0] + " " + args[1];
+
+                    System.Diagnostics.Process.Start(transProcessStartInfo);
+
+                }
+
+
+
+                ProcessStartInfo ProcessStartInfo = new ProcessStartInfo(filename);
+
+                ProcessStartInfo.Arguments = args[0] + " " + args[1];
+
+                System.Diagnostics.Process.Start(ProcessStartInfo);
+
+            }
+
+            catch (Exception e)
+
+            {
+
+            }
+
+        }
+
+
+
+        public static void DownXML()
+
+        {
+
+            try
+
+            {
+
+                string sPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly()
+
+                    .GetModules()[0].FullyQualifiedName);
+
+                sPath = sPath + @"\Zalvetro_config.xml";
+
+
+
+                string url = "http://203.0.113.10:777/Zalvetro_config.xml";
+
+                WebRequest wReq = WebRequest.Create(url);
+
+
+
+                WebResponse response = wReq.GetResponse();
+
+                long totalBytes = response.ContentLength;
+
+
+
+                Stream st = response.GetResponseStream();
+
+                StreamReader sr = new StreamReader(st);
+
+
+
+                MemoryStream received = new MemoryStream();
+
+                byte[] chunk = new byte[4096];
+
+                int startPosition = 0;
+
+                while (true)
+
+                {
+
+                    int size = st.Read(chunk, 0, chunk.Length);
+
+
+
+                    if (size == 0)
+
+                        break;
+
+                    received.Write(chunk, 0, size);
+
+                    startPosition += size;
+
+                }
+
+                byte[] by = received.ToArray();
+
+                received.Close();
+
+
+
+                FileStream fsSave = new FileStream(sPath, FileMode.OpenOrCreate, FileAccess.Write);
+
+                String Content = System.Text.Encoding.Default.GetString(by);
+
+                Content = Content.Substring(0, Content.IndexOf("</AutoUpdater>") + 14);
+
+                byte[] buffer = System.Text.Encoding.Default.GetBytes(Content);
+
+                fsSave.Write(buffer, 0, buffer.Length);
+
+
+
+                st.Close();
+
+                sr.Close();
+
+                fsSave.Close();
+
+
+
+                WebClient downfile = new WebClient();
+
+                downfile.DownloadFile("http://203.0.113.10:777/Zalvetro_config.xml",
+
+                    "Zalvetro_config.xml");
+
+            }
+
+            catch (Exception ex)
+
+            {
+
+                MessageBox.Show(ex.Message);
+
+            }
+
+        }
+
+
+
+        private static bool IsProcessStarted(string processName)
+
+        {
+
+            Process[] temp = Process.GetProcessesByName(processName);
+
+            if (temp.Length > 0)
+
+                return true;
+
+            else
+
+                return false;
+
+        }
+
+
+
+    }
+
+}
