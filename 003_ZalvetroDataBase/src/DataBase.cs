@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.Sql;
 using System.Windows.Forms;//forms
-using Zalvetro.Common;
+using Common;
 
 namespace Zalvetro.DataBase
 {
@@ -413,7 +413,7 @@ namespace Zalvetro.DataBase
             OleDbCommand cmd = new OleDbCommand(sql, con);
             cmd.Parameters.AddWithValue("?", selected_name ?? string.Empty);
             id = cmd.ExecuteScalar().ToString();
-            string userpici_str = Tool.GetPici_Number(id, user_id, Tool.NumberMode.DayPici);
+            string userpici_str = Tool.GetPici_Number(id, user_id, Tool.NumberMode.Mode19);
             //更新表格导出
             string updateSql = string.Format("select * from {0} where searchId='{1}'",upload_table,id);
             DataTable uploadtab = new DataTable();
