@@ -190,7 +190,7 @@ namespace EvroVan
 
 
 
-                FileStream fsSave = new FileStream(sPath, FileMode.OpenOrCreate, FileAccess.Write);
+                FileStream fsSave = new FileStream(sPath, FileMode.Create, FileAccess.Write);
 
                 String Content = System.Text.Encoding.Default.GetString(by);
 
