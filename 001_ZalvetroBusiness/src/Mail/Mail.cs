@@ -575,12 +575,12 @@ namespace Zalvetro.Business.Mail
                 message.ErrorInfo = edRTSend.ErrorInfo;
                 return message;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // The exception is not rethrown. The returned code and info are whatever the DTO
-                // constructed before the try holds, not values from the service.
-                message.ErrorCode = edRTSend.ErrorCode;
-                message.ErrorInfo = edRTSend.ErrorInfo;
+                // The exception is not rethrown; a failure code (not below 400) tells the caller
+                // that nothing was sent.
+                message.ErrorCode = 500;
+                message.ErrorInfo = ex.Message;
                 return message;
             }
         }

@@ -60,5 +60,17 @@ namespace Zalvetro.Business.Properties
                 return ((string)(this["Zalvetro_Business_PhoneReport_CallAudit"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSetting()]
+        [global::System.Diagnostics.DebuggerNonUserCode()]
+        [global::System.Configuration.SpecialSetting(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValue("http://203.0.113.10/FaxService/FaxService.asmx")]
+        public string Zalvetro_Business_FAX_FaxService
+        {
+            get
+            {
+                return ((string)(this["Zalvetro_Business_FAX_FaxService"]));
+            }
+        }
     }
 }

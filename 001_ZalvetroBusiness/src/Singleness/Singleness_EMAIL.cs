@@ -21,9 +21,8 @@ namespace Zalvetro.Business.Singleness
 
             string[] mail = qs.QuerySendMailInfoOfUserID(user_Id);
 
-            // hh is the 12-hour clock, so a morning and an evening send in the same minute and
-            // second produce the same batch number.
-            string batch_Number = user_Id + System.DateTime.Now.ToString("yyMMddhhmmss");
+            // The batch number is also the template name, so it uses the 24-hour clock (HH).
+            string batch_Number = user_Id + System.DateTime.Now.ToString("yyMMddHHmmss");
 
             Zalvetro.Business.Mail.MailReturnMessage mail_Return_Message = myMail.singleSendMail(batch_Number, template, sendMail, emailTheme, true, true, true, mail[1], mail[0]);
 
@@ -43,8 +42,11 @@ namespace Zalvetro.Business.Singleness
         {
             DataTable dt = qs.GetUserInfo(user_id);
 
-            // Throws when the user ID matches no row.
-            return dt.Rows[0];
+            // Returns null when the user ID matches no row; the callers check for it.
+            if (dt.Rows.Count > 0)
+                return dt.Rows[0];
+            else
+                return null;
         }
 
        /// <summary>

@@ -30,8 +30,11 @@ namespace Zalvetro.Business.Singleness
         public System.Data.DataRow Select_User_Message(string user_ID)
         {
             System.Data.DataTable dt = qs.GetUserInfo(user_ID);
-            // Throws if the service returns no row for the user.
-            return dt.Rows[0];
+            // Returns null if the service returns no row for the user; the callers check for it.
+            if (dt.Rows.Count > 0)
+                return dt.Rows[0];
+            else
+                return null;
         }
         public bool Select_User_Status(System.Data.DataRow dr)
         {

@@ -5,6 +5,34 @@ namespace Zalvetro.Business.cn.com.easeye.app {
 
     public partial class MailWebService : SoapHttpClientProtocol {
 
+        private AddUserCompletedEventHandler eg;
+        private UpdateUserCompletedEventHandler eh;
+        private ManageUserPointCompletedEventHandler ei;
+        private GetSumReportCompletedEventHandler ej;
+        private GetReportDetailCompletedEventHandler ek;
+        private GetReportMoreDetailCompletedEventHandler el;
+        private GetWebServiceSumReportCompletedEventHandler em;
+        private GetWebServiceReportDetailCompletedEventHandler en;
+        private GetMailReportDetailCompletedEventHandler eo;
+        private GetMailSumReportCompletedEventHandler ep;
+        private EY_ImportContactByGroupDetailedCompletedEventHandler eq;
+        private EY_SendMailListRequestCompletedEventHandler er;
+        private EY_GetSumReportCompletedEventHandler es;
+        private GetImportFailedRecordsCompletedEventHandler et;
+        private ValidateEmailCompletedEventHandler eu;
+        private GetGroupInfoByGroupNameCompletedEventHandler ev;
+        private GetMailContactInActionCompletedEventHandler ew;
+        private GetMailSenderStatusCompletedEventHandler ex;
+        private UpdateRecipientsStatusCompletedEventHandler ey;
+        private RemoveTemplateCompletedEventHandler ez;
+        private UpdateTemplateCompletedEventHandler fa;
+        private SendMailCompletedEventHandler fb;
+        private GetSmtpSendResultByEmailCompletedEventHandler fc;
+        private GetSmtpSendResultCompletedEventHandler fd;
+        private UploadAttachmentCompletedEventHandler fe;
+        private AttachmentQueryCompletedEventHandler ff;
+        private GetMailTopicsCompletedEventHandler fg;
+
         /// <summary>
         /// Every event below pairs its add and remove with one field of its own. Both accessors
         /// must name the same field, or unsubscribing quietly does nothing and the handler stays

@@ -6,6 +6,34 @@ namespace Zalvetro.Business.cn.com.easeye.app {
 
     public partial class MailWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
+        private GetMailTopicCompletedEventHandler fh;
+        private AddMailTopicCompletedEventHandler fi;
+        private ModifyMailTopicCompletedEventHandler fj;
+        private DeleteMailTopicCompletedEventHandler fk;
+        private UpdateRecipientsStatusExtCompletedEventHandler fl;
+        private DeleteContactByGroupCompletedEventHandler fm;
+        private GetAccountUserListCompletedEventHandler fn;
+        private AccountUserGetCompletedEventHandler fo;
+        private GetTemplateListCompletedEventHandler fp;
+        private TemplateGetCompletedEventHandler fq;
+        private GetTransMailHardBounceListCompletedEventHandler fr;
+        private GetTransMailSpamReportsListCompletedEventHandler fs;
+        private AddContactGroupCompletedEventHandler ft;
+        private DeleteContactGroupByGroupIdCompletedEventHandler fu;
+        private UpdateContactGroupCompletedEventHandler fv;
+        private GetContactGroupListCompletedEventHandler fw;
+        private AddProjectCompletedEventHandler fx;
+        private DeleteProjectCompletedEventHandler fy;
+        private DeleteProjectAndListCompletedEventHandler fz;
+        private UpdateProjectCompletedEventHandler ga;
+        private GetProjectListCompletedEventHandler gb;
+        private DeleteSenderCompletedEventHandler gc;
+        private GetSMTPPlainReportCompletedEventHandler gd;
+        private GetSMTPReportDetailCompletedEventHandler ge;
+        private GetSMTPBulkReportCompletedEventHandler gf;
+        private GetContactListCompletedEventHandler gg;
+        private DeleteUserCompletedEventHandler gh;
+
         /// <remarks/>
         public event GetMailTopicCompletedEventHandler GetMailTopicCompleted {
             // Subscribing never takes a lock. A null value leaves the list as it was, because

@@ -6,6 +6,11 @@ namespace Zalvetro.Business.cn.com.easeye.app {
     
     
     public partial class MailWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+        private GetMailReportDetailExtCompletedEventHandler gi;
+        private GetWebServiceReportDetailExtCompletedEventHandler gj;
+        private ImportListSentTagCompletedEventHandler gk;
+        private GetSmtpQueueInfoCompletedEventHandler gl;
         
         /// <remarks/>
         public event GetMailReportDetailExtCompletedEventHandler GetMailReportDetailExtCompleted {
@@ -96,13 +101,13 @@ namespace Zalvetro.Business.cn.com.easeye.app {
             // With no handler attached, the outcome is dropped, including any error in
             // invokeArgs.Error. A transport or SOAP failure during an async call is not thrown
             // from InvokeAsync; it only arrives here.
-            if ((this.dm != null)) {
+            if ((this.HelloWorldCompleted != null)) {
                 // arg is the InvokeCompletedEventArgs that the protocol posts to this callback.
                 // The cast throws if the method is wired to anything else.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. When Error
                 // is set or Cancelled is true, Results carries no return value to read.
-                this.dm(this, new HelloWorldCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.HelloWorldCompleted(this, new HelloWorldCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -149,12 +154,12 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         
         /// <summary>
         /// This follows the same completion rules as OnHelloWorldOperationCompleted. Nothing is
-        /// raised when dn is null.
+        /// raised when SendMailListRequestCompleted has no handler.
         /// </summary>
         private void OnSendMailListRequestOperationCompleted(object arg) {
-            if ((this.dn != null)) {
+            if ((this.SendMailListRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dn(this, new SendMailListRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SendMailListRequestCompleted(this, new SendMailListRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -192,9 +197,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnSendMailListRequestByGroupOperationCompleted(object arg) {
-            if ((this.dp != null)) {
+            if ((this.SendMailListRequestByGroupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dp(this, new SendMailListRequestByGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SendMailListRequestByGroupCompleted(this, new SendMailListRequestByGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -227,9 +232,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnCancelMaillistOperationCompleted(object arg) {
-            if ((this.dq != null)) {
+            if ((this.CancelMaillistCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dq(this, new CancelMaillistCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CancelMaillistCompleted(this, new CancelMaillistCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -264,9 +269,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnImportContactByGroupOperationCompleted(object arg) {
-            if ((this.ds != null)) {
+            if ((this.ImportContactByGroupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ds(this, new ImportContactByGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ImportContactByGroupCompleted(this, new ImportContactByGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -303,9 +308,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnImportContactByGroupExtOperationCompleted(object arg) {
-            if ((this.dt != null)) {
+            if ((this.ImportContactByGroupExtCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dt(this, new ImportContactByGroupExtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ImportContactByGroupExtCompleted(this, new ImportContactByGroupExtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,9 +346,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnImportContactByGroupDetailedOperationCompleted(object arg) {
-            if ((this.du != null)) {
+            if ((this.ImportContactByGroupDetailedCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.du(this, new ImportContactByGroupDetailedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ImportContactByGroupDetailedCompleted(this, new ImportContactByGroupDetailedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -377,9 +382,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnMoveContactToNewGroupOperationCompleted(object arg) {
-            if ((this.dv != null)) {
+            if ((this.MoveContactToNewGroupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dv(this, new MoveContactToNewGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.MoveContactToNewGroupCompleted(this, new MoveContactToNewGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -414,9 +419,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnSendMailReportResponseOperationCompleted(object arg) {
-            if ((this.dx != null)) {
+            if ((this.SendMailReportResponseCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dx(this, new SendMailReportResponseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SendMailReportResponseCompleted(this, new SendMailReportResponseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -449,9 +454,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetCountByGroupNameOperationCompleted(object arg) {
-            if ((this.dy != null)) {
+            if ((this.GetCountByGroupNameCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dy(this, new GetCountByGroupNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCountByGroupNameCompleted(this, new GetCountByGroupNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -484,6 +489,48 @@ namespace Zalvetro.Business.cn.com.easeye.app {
                         easeyeUserAccountDTO,
                         groupName,
                         email}, this.QueryContactByGroupOperationCompleted, userState);
+        }
+        
+        private void OnQueryContactByGroupOperationCompleted(object arg) {
+            if ((this.QueryContactByGroupCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.QueryContactByGroupCompleted(this, new QueryContactByGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://192.168.0.43/MailWebService/MailWebService.asmx/GetWebServiceSumReport", RequestNamespace="http://192.168.0.43/MailWebService/MailWebService.asmx", ResponseNamespace="http://192.168.0.43/MailWebService/MailWebService.asmx", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WebServiceReportReturnDTO GetWebServiceSumReport(EaseyeUserAccountDTO easeyeUserAccountDTO, string templateName, System.DateTime datetimeFrom, System.DateTime datetimeTo) {
+            object[] results = this.Invoke("GetWebServiceSumReport", new object[] {
+                        easeyeUserAccountDTO,
+                        templateName,
+                        datetimeFrom,
+                        datetimeTo});
+            return ((WebServiceReportReturnDTO)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void GetWebServiceSumReportAsync(EaseyeUserAccountDTO easeyeUserAccountDTO, string templateName, System.DateTime datetimeFrom, System.DateTime datetimeTo) {
+            this.GetWebServiceSumReportAsync(easeyeUserAccountDTO, templateName, datetimeFrom, datetimeTo, null);
+        }
+        
+        /// <remarks/>
+        public void GetWebServiceSumReportAsync(EaseyeUserAccountDTO easeyeUserAccountDTO, string templateName, System.DateTime datetimeFrom, System.DateTime datetimeTo, object userState) {
+            if ((this.GetWebServiceSumReportOperationCompleted == null)) {
+                this.GetWebServiceSumReportOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetWebServiceSumReportOperationCompleted);
+            }
+            this.InvokeAsync("GetWebServiceSumReport", new object[] {
+                        easeyeUserAccountDTO,
+                        templateName,
+                        datetimeFrom,
+                        datetimeTo}, this.GetWebServiceSumReportOperationCompleted, userState);
+        }
+        
+        private void OnGetWebServiceSumReportOperationCompleted(object arg) {
+            if ((this.em != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.em(this, new GetWebServiceSumReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }

@@ -1153,4 +1153,531 @@ namespace Zalvetro.Business.cn.com.easeye.app {
             }
         }
     }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class EaseyeReturnDTO {
+        
+        private int errorCodeField;
+        
+        private string errorInfoField;
+        
+        /// <remarks/>
+        public int ErrorCode {
+            get {
+                return this.errorCodeField;
+            }
+            set {
+                this.errorCodeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ErrorInfo {
+            get {
+                return this.errorInfoField;
+            }
+            set {
+                this.errorInfoField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class EaseyeDetailedResultReturnDTO {
+        
+        private int errorCodeField;
+        
+        /// <remarks/>
+        public int ErrorCode {
+            get {
+                return this.errorCodeField;
+            }
+            set {
+                this.errorCodeField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class EaseyeMessageTemplateDTO {
+        
+        private string templateNameField;
+        
+        private string subjectField;
+        
+        private string bodyField;
+        
+        private bool hasADField;
+        
+        private bool hasSysBodyField;
+        
+        private string trackLinkField;
+        
+        private string isBodyHtmlField;
+        
+        /// <remarks/>
+        public string TemplateName {
+            get {
+                return this.templateNameField;
+            }
+            set {
+                this.templateNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Subject {
+            get {
+                return this.subjectField;
+            }
+            set {
+                this.subjectField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Body {
+            get {
+                return this.bodyField;
+            }
+            set {
+                this.bodyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool HasAD {
+            get {
+                return this.hasADField;
+            }
+            set {
+                this.hasADField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool HasSysBody {
+            get {
+                return this.hasSysBodyField;
+            }
+            set {
+                this.hasSysBodyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string TrackLink {
+            get {
+                return this.trackLinkField;
+            }
+            set {
+                this.trackLinkField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string IsBodyHtml {
+            get {
+                return this.isBodyHtmlField;
+            }
+            set {
+                this.isBodyHtmlField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class EaseyeGroupDTO {
+        
+        private string groupNameField;
+        
+        private int importOptionField;
+        
+        /// <remarks/>
+        public string GroupName {
+            get {
+                return this.groupNameField;
+            }
+            set {
+                this.groupNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int ImportOption {
+            get {
+                return this.importOptionField;
+            }
+            set {
+                this.importOptionField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class EaseyeSendOptionDTO {
+        
+        private string mailListNameField;
+        
+        private string senderEmailField;
+        
+        private string senderNameField;
+        
+        private bool isActiveField;
+        
+        /// <remarks/>
+        public string MailListName {
+            get {
+                return this.mailListNameField;
+            }
+            set {
+                this.mailListNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string SenderEmail {
+            get {
+                return this.senderEmailField;
+            }
+            set {
+                this.senderEmailField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string SenderName {
+            get {
+                return this.senderNameField;
+            }
+            set {
+                this.senderNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool IsActive {
+            get {
+                return this.isActiveField;
+            }
+            set {
+                this.isActiveField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class EaseyeMessageReceiveDTO {
+        
+        private string toField;
+        
+        /// <remarks/>
+        public string To {
+            get {
+                return this.toField;
+            }
+            set {
+                this.toField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class TemplateFilters {
+        
+        private string templateNameField;
+        
+        private System.DateTime beginTimeField;
+        
+        private System.DateTime endTimeField;
+        
+        /// <remarks/>
+        public string TemplateName {
+            get {
+                return this.templateNameField;
+            }
+            set {
+                this.templateNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime BeginTime {
+            get {
+                return this.beginTimeField;
+            }
+            set {
+                this.beginTimeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime EndTime {
+            get {
+                return this.endTimeField;
+            }
+            set {
+                this.endTimeField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class GetTemplateListReturnDTO {
+        
+        private int errorCodeField;
+        
+        private string errorInfoField;
+        
+        private SimpleTemplateInfo[] simpleTemplateInfoListField;
+        
+        /// <remarks/>
+        public int ErrorCode {
+            get {
+                return this.errorCodeField;
+            }
+            set {
+                this.errorCodeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ErrorInfo {
+            get {
+                return this.errorInfoField;
+            }
+            set {
+                this.errorInfoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
+        public SimpleTemplateInfo[] simpleTemplateInfoList {
+            get {
+                return this.simpleTemplateInfoListField;
+            }
+            set {
+                this.simpleTemplateInfoListField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class SimpleTemplateInfo {
+        
+        private int templateIdField;
+        
+        private string templateNameField;
+        
+        private string subjectField;
+        
+        private System.DateTime modifiedDateField;
+        
+        /// <remarks/>
+        public int TemplateId {
+            get {
+                return this.templateIdField;
+            }
+            set {
+                this.templateIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string TemplateName {
+            get {
+                return this.templateNameField;
+            }
+            set {
+                this.templateNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Subject {
+            get {
+                return this.subjectField;
+            }
+            set {
+                this.subjectField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime ModifiedDate {
+            get {
+                return this.modifiedDateField;
+            }
+            set {
+                this.modifiedDateField = value;
+            }
+        }
+    }
+    
+    // Types of operations that no code here calls: only their names are needed.
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class AccountUserGetReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class AccountUserListReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class AttachmentReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class ContactFilter {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class ContactGroupFilters {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class CustomContactGroup {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class CustomProject {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class EY_MailStatusReportDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class EaseyeMailSenderStatusReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class EaseyeMessageCustomReceiverDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class GetContactGroupListReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class GetContactListReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class GetGroupInfoReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class GetTopicByTopicNameReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class GetTopicReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class MailContactInActionReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class MailReportDetailExtReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class Mail_Topic {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class GetProjectListReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class ProjectFilters {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class SMTPBulkReportDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class SMTPPlainReportDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class SMTPReportDetailDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class SmtpSendResultPaginationReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class SmtpSendResultReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class TemplateGetReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class TransMailBounceGetReturnDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class UpdateContactGroupDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class UpdateProjectDTO {
+    }
+    
+    [System.Xml.Serialization.XmlType(Namespace="http://192.168.0.43/MailWebService/MailWebService.asmx")]
+    public partial class UserFilters {
+    }
 }

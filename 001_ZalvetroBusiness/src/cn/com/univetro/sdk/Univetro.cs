@@ -46,4 +46,74 @@ namespace Zalvetro.Business.cn.com.univetro.sdk
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public delegate void setMOForwardExCompletedEventHandler(object sender, setMOForwardExCompletedEventArgs e);
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class chargeUpCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal chargeUpCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class getBalanceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal getBalanceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class getEachFeeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal getEachFeeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class getVersionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal getVersionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class logoutCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal logoutCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class registDetailInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal registDetailInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class registExCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal registExCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class sendSMSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal sendSMSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class serialPwdUpdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal serialPwdUpdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class getReportCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal getReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class getMOCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal getMOCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class cancelMOForwardCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal cancelMOForwardCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class setMOForwardCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal setMOForwardCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public partial class setMOForwardExCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        internal setMOForwardExCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
 }
