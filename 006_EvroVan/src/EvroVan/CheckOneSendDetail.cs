@@ -83,12 +83,12 @@ namespace EvroVan
                         // Detail pages hold 20 rows and are numbered from 1, so 45 clicks give 3
                         // pages.
                         int pagecount = 20;
-                        //查询所有发送的数据
+                        //查询所有点击的数据
                         int    number = GetPageNumbers(mail_Click, pagecount);
                         int click=0;
                         for (int i = 0; i < number; i++)
                         {
-                            MailReportDetail[] mailTo = mailBusiness.QuerySendMailDetailOfMailListID(pageID, SentFlag.Sent, pagecount, i + 1);
+                            MailReportDetail[] mailTo = mailBusiness.QuerySendMailDetailOfMailListID(pageID, SentFlag.Sent_Click, pagecount, i + 1);
 
                             if (mailTo != null)
                             {

@@ -291,7 +291,7 @@ namespace EvroVan
                 int totalPageNumbers = this.GetPageNumbers(this.mail_Click, size);
                 for (int i = 0; i < totalPageNumbers; i++)
                 {
-                    MailReportDetail[] mailDetailInformation = this.mailBusiness.QuerySendMailDetailOfMailListID(this.mailListID, SentFlag.Sent_Click, size, i);
+                    MailReportDetail[] mailDetailInformation = this.mailBusiness.QuerySendMailDetailOfMailListID(this.mailListID, SentFlag.Sent_Click, size, i + 1);
                     if (mailDetailInformation != null)
                     {
                         int panduan = 0;
@@ -345,7 +345,7 @@ namespace EvroVan
         /// </summary>
         private void btn_CheckDetail_Click(object sender, RoutedEventArgs e)
         {
-            ZalroVia.EmailDetailReportInformation selected = this.dg_DetailAssist.SelectedItem as ZalroVia.EmailDetailReportInformation;
+            ZalroVia.EmailDetailReportInformation selected = ((FrameworkElement)sender).DataContext as ZalroVia.EmailDetailReportInformation;
             int size = 20;
             int totalPageNumbers;
             List<ReportDetaiModel> detailList = new List<ReportDetaiModel>();
@@ -390,7 +390,7 @@ namespace EvroVan
         {
             List<ReportDetaiModel> detailList = new List<ReportDetaiModel>();
             Dictionary<string, int> dic = new Dictionary<string, int>();
-            URLClickReport selected = this.dg_EmailInformation.SelectedItem as URLClickReport;
+            URLClickReport selected = ((FrameworkElement)sender).DataContext as URLClickReport;
             int size = 20;
             // Page count comes from the overall click total, not the selected link's count.
             int totalPageNumbers = this.GetPageNumbers(this.mail_Click, size);
@@ -405,7 +405,7 @@ namespace EvroVan
                         ReportDetaiModel model = new ReportDetaiModel();
                         if (!mailDetailInformation[j].Link.Equals(selected.URL_Report))
                         {
-                            break;
+                            continue;
                         }
                         model.Email = mailDetailInformation[j].Email;
                         model.URL = mailDetailInformation[j].Link;

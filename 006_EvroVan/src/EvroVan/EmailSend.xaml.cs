@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using EvroVan;
 using Microsoft.Win32;
-using Zalvetro.Common;
+using Common;
 using Zalvetro.Business.User;
 using Zalvetro.Business.Mail;
 using System.Threading;

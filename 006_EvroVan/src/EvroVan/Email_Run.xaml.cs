@@ -154,7 +154,7 @@ namespace EvroVan
             {
                 ListBoxItem item = new ListBoxItem();
                 SMSRecordModel cm = new SMSRecordModel();
-                cm.ListItem = dtYes.Rows[k][dtNo.Columns[0].ToString()].ToString();
+                cm.ListItem = dtYes.Rows[k][dtYes.Columns[0].ToString()].ToString();
                 // This loop runs second, so a match here replaces any match found among the
                 // pending rows.
                 if (cm.ToString().Equals(PName))

@@ -6,10 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Data.SqlClient;
-using Zalvetro.Common;
-using Zalvetro.BLL;
-using Zalvetro.DAL;
-using Zalvetro.Model;
+using Common;
 
 
 namespace EvroVan

@@ -1,8 +1,4 @@
-using Zalvetro.Business.DB;
-using Zalvetro.Business.ZalvetroFax;
-using Zalvetro.Common;
-using ZalroVia.ZalvetroService;
-using EvroVan.Caller;
+using Common;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,4 +1,3 @@
-using Zalvetro_Common;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

@@ -7,12 +7,11 @@ using Zalvetro.Business.User;
 using Zalvetro.Business.ZalroVia;
 using System.Windows.Input;
 using System.IO;
-using ZalroVia.sh;
+using Zalvetro.Business.PhoneReport;
 using System.Threading;
 using Microsoft.Win32;
 using System.Data;
 using System.Runtime.CompilerServices;
-using Zalvetro.DataBase.DataSource;
 using Zalvetro.DataBase;
 
 namespace EvroVan
@@ -354,4 +353,19 @@ namespace EvroVan
             }
         }
     }
+
+    #region 实体类：电话状态
+    public class Phone_Report_dt
+    {
+        public string Callingnumber { get; set; }   //主叫号码
+        public string Result { get; set; }          //结果
+        public string Billingfee { get; set; }      //费用
+        public string Starttime { get; set; }       //开始时间
+        public string Relatedenddtmf { get; set; }  //按键
+        public string Costtime { get; set; }        //通话时长
+        public string Callednumber { get; set; }    //被叫号码
+        public string Seatphone { get; set; }       //坐席号码
+        public string Seatresult { get; set; }      //坐席结果
+    }
+    #endregion
 }

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Zalvetro.Business.User;
-using ZalroVia.sh;
+using Zalvetro.Business.PhoneReport;
 using Microsoft.Win32;
 
 namespace EvroVan

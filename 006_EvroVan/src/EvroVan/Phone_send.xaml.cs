@@ -102,7 +102,7 @@ namespace EvroVan
                 try
                 {
                     //创建对象
-                    ZalroVia.sh.CallAudit ca = new ZalroVia.sh.CallAudit();
+                    Zalvetro.Business.PhoneReport.CallAudit ca = new Zalvetro.Business.PhoneReport.CallAudit();
                     //调用方法
                     yyData = ca.getCallVoice(uid);
                 }
@@ -135,7 +135,7 @@ namespace EvroVan
                 try
                 {
                     //创建对象
-                    ZalroVia.sh.CallAudit ca = new ZalroVia.sh.CallAudit();
+                    Zalvetro.Business.PhoneReport.CallAudit ca = new Zalvetro.Business.PhoneReport.CallAudit();
                     //调用方法
                     wxData = ca.getCallNumber(uid);
                 }
@@ -564,4 +564,42 @@ namespace EvroVan
             }
         }
     }
+
+    #region 下拉框显示的数据类
+    /// <summary>
+    /// 语音：Id 提交给拨打任务，ToString 显示语音名称
+    /// </summary>
+    public class yunyinmodel
+    {
+        public string Id { get; set; }
+        public string Name { get; set; }
+        public yunyinmodel(string voiceID, string voiceName)
+        {
+            Id = voiceID;
+            Name = voiceName;
+        }
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+
+    /// <summary>
+    /// 外显号码：Id 提交给拨打任务，ToString 显示号码
+    /// </summary>
+    public class waixianmodel
+    {
+        public string Id { get; set; }
+        public string Number { get; set; }
+        public waixianmodel(string callID, string callNumber)
+        {
+            Id = callID;
+            Number = callNumber;
+        }
+        public override string ToString()
+        {
+            return Number;
+        }
+    }
+    #endregion
 }

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Zalvetro.DataBase;
-using Zalvetro.Business.ZalvetroRun;
 using Zalvetro.Business.User;
 
 namespace EvroVan

@@ -6,7 +6,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Zalvetro.Business.User;
 using Zalvetro.Business.ZalroVia;
-using Zalvetro.Common;
+using Common;
 using System.Threading;
 using System.Windows.Threading;
 
@@ -90,7 +90,7 @@ namespace EvroVan
                 // already passed.
                 txtbShow.Text = "";
             }
-            if (datePicker_Day.SelectedDate.HasValue && datePicker_Day.SelectedDate.Value < DateTime.Now)
+            if (datePicker_Day.SelectedDate.HasValue && datePicker_Day.SelectedDate.Value < DateTime.Today)
             {
                 txtbShow.Text = "发送时间不能小于当前日期!";
             }
@@ -240,7 +240,7 @@ namespace EvroVan
 
                         }
                         //记录本次发送要发送的短信内容
-                        string text = "【" + qmnr.Text + "】" + txt_inputSMS.Text;
+                        string text = "【" + qmnr.Text + "】" + qz_txt.Text + txt_inputSMS.Text;
                         //获取当前操作员id
                         userID = Convert.ToInt32(thisUser.GetUserID());
                         // An unchecked box sends now and passes an empty send time. Otherwise the

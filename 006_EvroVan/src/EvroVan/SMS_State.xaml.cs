@@ -1,12 +1,10 @@
-using ZalroVia.ZalvetroService;
+using Zalvetro.Business.ZalvetroService;
 using System.Data;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using EvroVan.Caller;
-using Zalvetro.Common;
-using Zalvetro.Business.ZalvetroSMSToRun;
+using Common;
 using Zalvetro.Business.ZalroVia;
 
 namespace EvroVan

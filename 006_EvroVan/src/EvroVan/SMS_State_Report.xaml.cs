@@ -168,6 +168,7 @@ namespace EvroVan
             th.Start();
 
             //使用定时器判断线程是否结束 
+            dispatcherTimer.Tick -= new EventHandler(CheckIfEnd);
             dispatcherTimer.Tick += new EventHandler(CheckIfEnd);
             dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 1);
             dispatcherTimer.Start();
@@ -189,8 +190,7 @@ namespace EvroVan
         #region 刷新
         /// <summary>
         /// Asks the business layer to refresh the plan's states off the UI thread. CheckRefresh
-        /// then shows the totals and reloads the grid. Like ShowSMS_State, it adds one more Tick
-        /// handler on every call.
+        /// then shows the totals and reloads the grid.
         /// </summary>
         private void Refresh()
         {
@@ -206,6 +206,7 @@ namespace EvroVan
                 thRefresh.Start();
 
                 //使用定时器判断线程是否结束 
+                dispatcherTimer1.Tick -= new EventHandler(CheckRefresh);
                 dispatcherTimer1.Tick += new EventHandler(CheckRefresh);
                 dispatcherTimer1.Interval = new TimeSpan(0, 0, 0, 1);
                 dispatcherTimer1.Start();
@@ -305,6 +306,11 @@ namespace EvroVan
 
         private void imageReturnShub_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            Border b = (Border)this.Parent;
+            Grid g = (Grid)b.Parent;
+            UserControl uc = (UserControl)g.Parent;
+            Border b2 = (Border)uc.Parent;
+            b2.Child = new Plan_Run();
         }
 
         private void dgSMS_State_LoadingRow(object sender, DataGridRowEventArgs e)

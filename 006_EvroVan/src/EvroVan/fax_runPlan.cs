@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Data;
 using Zalvetro.Business.ZalroVia;
 using System.Windows;
-using Zalvetro.Common;
+using Common;
 using System.Windows.Input;
 
 namespace EvroVan

@@ -6,7 +6,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Zalvetro.Business.ZalroVia;
 using System.Data;
-using Zalvetro.Common;
+using Common;
 
 
 

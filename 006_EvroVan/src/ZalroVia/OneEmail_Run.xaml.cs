@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using ZalroVia.ZalvetroService;
+using Zalvetro.Business.ZalvetroService;
 using Zalvetro.Business.Singleness;
 using Zalvetro.Business.User;
 using EvroVan.DLL;

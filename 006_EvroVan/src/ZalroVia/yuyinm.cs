@@ -3,7 +3,7 @@ namespace ZalroVia
     using Zalvetro.Business.ZalroVia;
     using System;
 
-    public class yuyinm : sh.zalvetro_AuditVoiceModel
+    public class yuyinm : Zalvetro.Business.PhoneReport.zalvetro_AuditVoiceModel
     {
         public string zhuangtai
         {
