@@ -415,7 +415,7 @@ namespace EvroVan
                         li.Add(id);
                         li.Add(dic[id]);
                     }
-                    SinglenessCreatePlan plan = new SinglenessCreatePlan();
+                    AloneCreatePlan plan = new AloneCreatePlan();
                     bool isSuccess = true;
                     if (isSuccess)
                     {

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using EvroVan.Class;
 using System.Text.RegularExpressions;
 using System.Data;
 namespace EvroVan
@@ -83,8 +82,9 @@ namespace EvroVan
             }
             else
             {
-                // With no matching contact the window closes instead of showing an empty editor.
-                this.Close();
+                // With no matching contact the window closes as soon as it is shown, instead of
+                // showing an empty editor (closing here, before the caller's Show, would throw).
+                this.Loaded += delegate { this.Close(); };
             }
         }
 

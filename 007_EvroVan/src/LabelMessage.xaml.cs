@@ -37,7 +37,6 @@ namespace EvroVan
         public void Roll()
         {
             getMessage();
-            labelWidth = label1.Content.ToString().Length * 10;
             dispatcherTimer.Tick += new EventHandler(dispatcherTimer_Tick);
             dispatcherTimer.Interval = new TimeSpan(50000L);
             dispatcherTimer.Start();
@@ -68,6 +67,7 @@ namespace EvroVan
                              holiday + "                   " +
                              plan_message + "                   " +
                              remind_message;              
+            labelWidth = label1.Content.ToString().Length * 10;
         }
 
     }

@@ -124,9 +124,9 @@ namespace EvroVan
 
 
             TimeSpan Time_IF = date2.Subtract(date1);
-            // Whole days must be at least 1, so an end date equal to the start is also rejected.
-            // For example, start and end on the same day give 0 days.
-            if (Time_IF.Days <= 0)
+            // Only an end date before the start is rejected; start and end on the same day give 0
+            // days and pass.
+            if (Time_IF.Days < 0)
             {
                 MessageBox.Show("结束时间不能小于开始时间", "消息提醒", MessageBoxButton.OK, MessageBoxImage.Error);
                 return;

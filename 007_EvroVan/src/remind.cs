@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Zalvetro.DataBase;
 using System.Data.OleDb;
-using Zalvetro.Common;
 
 namespace EvroVan
 {
@@ -65,9 +64,9 @@ namespace EvroVan
             return dic;
         }
        
-        public Dictionary<string, string> ReplaceYear(Dictionary<string, string> dic)
+        public Dictionary<string, string> ReplaceYear(Dictionary<string, string> dic, string year = null)
         {
-            string year = getYear();
+            year = year ?? getYear();
             Dictionary<string, string> dic1 = new Dictionary<string, string>();
             foreach (string id in dic.Keys)
             {
@@ -76,12 +75,12 @@ namespace EvroVan
             return dic1;
         }
 
-        public Dictionary<string, string> GetBirthdayUser(int setTime)
+        public Dictionary<string, string> GetBirthdayUser(int setTime, Dictionary<string, string> dic = null, DateTime? now = null)
         {
-            DateTime dtNow = DateTime.Now;
-            Dictionary<string, string> dic = GetDataDate();
+            DateTime dtNow = now ?? DateTime.Now;
+            dic = dic ?? GetDataDate();
             Dictionary<string, string> dic_result = new Dictionary<string, string>();
-            dic = ReplaceYear(dic);
+            dic = ReplaceYear(dic, dtNow.Year.ToString());
             foreach (string key in dic.Keys)
             {
                 DateTime dtBirthday;
@@ -90,6 +89,11 @@ namespace EvroVan
                     continue;
                 }
                 TimeSpan ts = dtBirthday.Subtract(dtNow);
+                //今年的生日已过，算明年的（如12月底提醒1月初的生日）
+                if (ts.Days < 0)
+                {
+                    ts = dtBirthday.AddYears(1).Subtract(dtNow);
+                }
                 if (ts.Days <= setTime && ts.Days>=0)
                 {
                     dic_result.Add(key, ts.Days.ToString());
@@ -180,14 +184,14 @@ namespace EvroVan
                     {
                         break;
                     }
-                    if (i == 4)
+                    if (i == 4 && userName.Count > 5)
                     {
                         message += userName[i] + "……";
                         break;
                     }
                     message += userName[i] + "、";
                 }
-                if (userName.Count < 5)
+                if (userName.Count <= 5)
                 {
                     message = message.Substring(0, message.LastIndexOf("、")) + "。";
                 }

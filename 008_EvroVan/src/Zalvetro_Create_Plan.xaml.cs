@@ -7,11 +7,8 @@ using System.Windows.Input;
 using Zalvetro.Business.Zalvetro_Plan;
 using Zalvetro.DataBase;
 using System.Data;
-using Zalvetro.Business.PublicClass;
-using Zalvetro.Business.PublicClass.Soft;
 using Zalvetro.Business.User;
 using Zalvetro.Business.ZalvetroService;
-using IxdaTor;
 using System.Threading;
 using System.Windows.Threading;
 
@@ -31,7 +28,7 @@ namespace EvroVan
 
         lod lo = new lod();
         public string userID;
-        User.Get_This_User thisUser = new User.Get_This_User();
+        Get_This_User thisUser = new Get_This_User();
         QueryService query = new QueryService();
 
         public int FromType = 1;
@@ -295,6 +292,7 @@ namespace EvroVan
                 string goal_group = "";
                 if (comboBoxRecordFrom.SelectedItem.ToString() == "来自上传")
                 {
+                    market_flag = 0;
                     if (comboBoxDetailRecord.SelectedItem != null)
                         goal_group = comboBoxDetailRecord.SelectedItem.ToString();
                     else
@@ -305,8 +303,7 @@ namespace EvroVan
                 }
                 else
                 {
-                    // Choosing search sets market_flag to 1. Nothing in this dialog sets it back
-                    // to 0, so a later upload attempt in the same window still sends "1".
+                    // Choosing search sets market_flag to 1; choosing upload sets it back to 0.
                     market_flag = 1;
                     if (comboBoxDetailRecord.SelectedItem != null)
                         goal_group = comboBoxDetailRecord.SelectedItem.ToString();
@@ -327,9 +324,14 @@ namespace EvroVan
 
                 }
 
-                // This needs com_type to have a selected item, which exists only when getQx
-                // returned at least one entry. If the constructor's permission load failed or
-                // returned nothing, SelectedItem is null here.
+                // com_type has a selected item only when getQx returned at least one entry. If the
+                // constructor's permission load failed or returned nothing, there is no channel to
+                // plan for.
+                if (com_type.SelectedItem == null)
+                {
+                    MessageBox.Show("营销类型为空!", "消息提醒", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                    return;
+                }
                 string choose1 = com_type.SelectedItem.ToString();
                 // Items in com_type are ComboBoxItem objects, whose ToString returns this type
                 // prefix plus the content, so the channel is matched on that full string rather
@@ -370,7 +372,7 @@ namespace EvroVan
                 // Pricing lookup and plan creation run off the UI thread. Results come back only
                 // through close_flag and Info_col, which CheckIfEnd reads on the UI thread once
                 // the thread has ended.
-                th = new Thread(() =>
+                Action create = () =>
                 {
                     this.InitPrice();
                     bool isOK = this.creatPlan.CreatePlan(market_name, flag, goal_group, table_from, market_type, start_time, end_time, plan_describe,userExt);
@@ -414,6 +416,12 @@ namespace EvroVan
                         // outcome is reported as failure.
                         close_flag = 1;
                     }
+                };
+                // An exception left on a background thread would end the whole program, so a
+                // failed price lookup or create only leaves close_flag at 0.
+                th = new Thread(() =>
+                {
+                    try { create(); } catch (Exception) { }
                 });
 
                 th.IsBackground = true;
