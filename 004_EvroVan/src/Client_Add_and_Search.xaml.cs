@@ -47,6 +47,10 @@ namespace EvroVan
             {
                 this.Height = 400;
                 lab_more.Visibility = System.Windows.Visibility.Hidden;
+                //修改时选中客户原有的分类和来源
+                int levelId;
+                if (int.TryParse(client.Level_Id, out levelId)) cmb_fenlei.SelectedValue = levelId;
+                if (!string.IsNullOrEmpty(client.From_Name)) cmb_laiyuan.SelectedItem = client.From_Name;
             }
             else
             {
@@ -69,7 +73,7 @@ namespace EvroVan
             {6, "大型客户"},
             {7, "中型客户"},
             {8, "小型客户"},
-            {10, "无效客户"},
+            {10, "死亡客户"},
             {11, "可在跟进客户客户"},
         };
             this.cmb_fenlei.ItemsSource = fenLeiSource;
@@ -129,8 +133,8 @@ namespace EvroVan
         }
 
         /// <summary>
-        /// Runs after the constructor and rebinds the category list, so key 10 shows "死亡客户" rather
-        /// than the text set in InitFenLeiData; SelectedIndex is not reset here.
+        /// Runs after the constructor and rebinds the category list with the same entries as
+        /// InitFenLeiData, so the selected entry stays selected; SelectedIndex is not reset here.
         /// </summary>
         private void cmb_fenlei_Loaded(object sender, RoutedEventArgs e)
         {
@@ -239,6 +243,12 @@ namespace EvroVan
             {
                 MessageBox.Show("请选择来源！", "消息提示", MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
+            }
+            //分类和来源写回客户对象，其他字段由绑定写回
+            if (_client != null)
+            {
+                _client.Level_Id = cmb_fenlei.SelectedValue.ToString();
+                _client.From_Name = cmb_laiyuan.SelectedItem.ToString();
             }
             _is_submit = true;
             this.Close();

@@ -12,9 +12,7 @@ using System.Windows.Media.Animation;
 using System.Security;
 using System.Security.Permissions;
 using Zalvetro.Business.User;
-using Zalvetro.Business.LoadStrategy;
 using Zalvetro.DataBase;
-using Zalvetro.Business.Other;
 using Zalvetro.Business.Zalvetro_Plan;
 
 namespace EvroVan
@@ -100,6 +98,8 @@ namespace EvroVan
             data_client.CanUserResizeRows = false;
             data_client.SelectionMode = DataGridSelectionMode.Single;
             data_client.SelectionUnit = DataGridSelectionUnit.FullRow;
+            //每行都生成出来，GetCellContent才能取到每行的CheckBox
+            data_client.EnableRowVirtualization = false;
             
 
             Binding binding = null;
@@ -305,6 +305,8 @@ namespace EvroVan
 
         private void Button_PLAN_Click(object sender, RoutedEventArgs e)
         {
+            //按钮所在的行
+            data_client.SelectedItem = ((Button)sender).DataContext;
             if (data_client.SelectedItem == null)
             {
                 return;
@@ -349,6 +351,10 @@ namespace EvroVan
                                 itemSecond.Padding = new Thickness(0, 5, 0, 5);
                                 itemSecond.FontSize = 13;
                                 itemFrist.Items.Add(itemSecond);
+                                //右键“移动到”的分类
+                                MenuItem moveItem = new MenuItem { Header = dt2[j]["LEVEL_NAME"].ToString(), Tag = dt2[j]["ID"].ToString() };
+                                moveItem.Click += MenuItem_Click_FenLei;
+                                menu_move.Items.Add(moveItem);
                             }
                         }
                         itemFrist.IsExpanded = true;
@@ -727,7 +733,7 @@ namespace EvroVan
                 }
             }
 
-            if (dic.Count <= 10)
+            if (dic.Count < 10)
             {
                 MessageBox.Show("人数少于10个不能发送短信");
                 return;
@@ -872,6 +878,7 @@ namespace EvroVan
             ci.Capital = currentItem.Capital;
             ci.City =currentItem.City;
             ci.Client_ID= currentItem.Client_ID;
+            ci.Create_Date = currentItem.Create_Date;
             ci.Company_fax= currentItem.Company_fax;
             ci.Company_telephone= currentItem.Company_telephone;
             ci.Country= currentItem.Country;
@@ -1224,6 +1231,8 @@ namespace EvroVan
         private void Button_Click(object sender, RoutedEventArgs e)
         {
             Button btn = (Button)sender;
+            //按钮所在的行
+            data_client.SelectedItem = btn.DataContext;
             EditUserInfo(btn.Content.ToString());
         }
 

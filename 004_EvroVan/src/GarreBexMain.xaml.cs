@@ -7,7 +7,6 @@ using System.Windows.Threading;
 using Zalvetro.DataBase;
 using Zalvetro.Business;
 using System.Windows.Input;
-using PrilaLia;
 using System.Threading;
 namespace EvroVan
 {
@@ -27,6 +26,15 @@ namespace EvroVan
         {
             dgDataBase = new DataBase(GarreBex_SQL.DgDBStr);
             InitializeComponent();
+            //客户级别（分类的末级）和客户来源的下拉项
+            foreach (DataRow row in dgDataBase.QueryBySql("select * from LEVEL_CLIENT_DICT where PARENT_ID<>'0'").Rows)
+            {
+                cmb_type.Items.Add(new ComboBoxItem { Content = row["LEVEL_NAME"].ToString(), Tag = row["ID"].ToString() });
+            }
+            foreach (DataRow row in dgDataBase.QueryBySql("select * from client_from_dict").Rows)
+            {
+                cmb_laiyuan.Items.Add(new ComboBoxItem { Content = row["from_name"].ToString(), Tag = row["id"].ToString() });
+            }
             border_show.Child = new Zalvetro_DataShow();
         }
 
@@ -48,7 +56,7 @@ namespace EvroVan
             string where2 = "";
             // Tag 0 adds no time filter. From 1 to 60 it keeps customers created within that many
             // days up to now; Tag 7 keeps Create_date after now minus 7 days. Above 60, as with
-            // 61, it keeps those created at or before that point.
+            // 61, it keeps those created at or before now minus 60 days.
             int day = Convert.ToInt32(((ComboBoxItem)cmb_time.SelectedItem).Tag.ToString());
             if (day > 0 && day <= 60)
             {
@@ -56,7 +64,7 @@ namespace EvroVan
             }
             else if (day > 60)
             {
-                where2 += string.Format("  Create_date <='{0}' ", DateTime.Now.AddDays(-day).ToString());
+                where2 += string.Format("  Create_date <='{0}' ", DateTime.Now.AddDays(-60).ToString());
             }
 
             int leveid = Convert.ToInt32(((ComboBoxItem)cmb_type.SelectedItem).Tag.ToString());

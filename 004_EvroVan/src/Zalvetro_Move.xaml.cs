@@ -1,7 +1,9 @@
+using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
+using Zalvetro.DataBase;
 
 namespace EvroVan
 {
@@ -29,6 +31,13 @@ namespace EvroVan
         public Zalvetro_Move()
         {
             InitializeComponent();
+            //可移动到的分类（分类的末级）
+            DataBase dgDataBase = new DataBase(GarreBex_SQL.DgDBStr);
+            foreach (DataRow row in dgDataBase.QueryBySql("select * from LEVEL_CLIENT_DICT where PARENT_ID<>'0'").Rows)
+            {
+                cmb_type.Items.Add(new ComboBoxItem { Content = row["LEVEL_NAME"].ToString(), Tag = row["ID"].ToString() });
+            }
+            cmb_type.SelectedIndex = 0;
         }
         private void img_shut_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
