@@ -14,7 +14,8 @@ using System.Runtime.InteropServices;
 using Zalvetro.Business.User;
 using Zalvetro.DataBase;
 using System.Security.AccessControl;
-using ZalvetroService = TellaRio.ZalvetroService;
+using TellaRio;
+using ZalvetroService = Zalvetro.Business.ZalvetroService;
 namespace EvroVan
 {
     /// <summary>
@@ -83,6 +84,7 @@ namespace EvroVan
                MessageBox.Show("当前已经有程序在运行请关闭后再运行登陆", "登陆提醒", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 this.Close();
                 App.Current.Shutdown();
+                return;
 
             }
             InitializeComponent();//初始化窗体
@@ -96,7 +98,7 @@ namespace EvroVan
                 }
                 catch (Exception ex)
                 {
-                    throw ex;
+                    log.Error("读取配置信息登陆失败" + ex.Message);//服务器不可用时照常显示登陆窗体
                 }
             }
             
@@ -168,13 +170,13 @@ namespace EvroVan
 
                 int islogin = 0;//登陆的值
                 #region 登陆账户验证
-                user_info = query.LoginUser(username, passward);
                 if (istrack.Equals(Login_window.remberyes)&&isAutoLogin.Equals(Login_window.autoyes)) //如果是真的勾选了
                 {
                     txt_user.Text = username;
                     passwd.Password = passward;
                     chk_rember.IsChecked=true;//跟勾选记住密码一模一样
                     chk_AutoLogin.IsChecked=true;//勾选了
+                    user_info = query.LoginUser(username, passward);
                     if (user_info.UserID > 0) //说明已经登陆成功了
                     {
                             islogin = 1;//已经登陆成功
@@ -238,6 +240,7 @@ namespace EvroVan
                     }
                     finally
                     {
+                        App.Current.Shutdown();//登陆窗体在启动前关闭，程序随之退出
                         this.Close();
                     }
 
@@ -503,6 +506,7 @@ namespace EvroVan
             {
                 this.Show();//显示登陆框
                 lo.Close();
+                lo = new lodcc();//关闭后的窗体不能再显示，下次登陆用新的
                 log.Error("登陆失败" + ex.Message);
                 System.Windows.MessageBox.Show("服务器连接超时，请检查网络连接", "消息提醒", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
             }

@@ -5,6 +5,8 @@ using log4net;
 using log4net.Config;
 using log4net.Repository;
 
+[assembly: XmlConfigurator(ConfigFile = "log4net.config", Watch = true)]//日志配置文件放在可执行文件的同一目录下
+
 namespace TellaRio
 {
     /// <summary>
