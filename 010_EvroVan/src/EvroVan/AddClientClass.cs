@@ -6,11 +6,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows;
-using Zalvetro_Setup_Plan;
-using GarreBex.CRM_Clients;
 using Zalvetro.DataBase;
 using System.Data;
-using EvroVan.CommonTools;
 using System.Windows.Threading;
 
 namespace EvroVan
@@ -19,7 +16,8 @@ namespace EvroVan
     {
         public AddClientClass()
         {
-            userID = Convert.ToInt32(thisUser.GetUserID());
+            // GetUserID gives "" while USER_INFO has no user; userID then stays 0.
+            int.TryParse(thisUser.GetUserID(), out userID);
         }
         int userID;
         Thread GetClient = null;

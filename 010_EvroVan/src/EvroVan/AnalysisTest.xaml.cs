@@ -270,6 +270,12 @@ namespace EvroVan
                 }
                 ShowShapeData(peopleCountDict, typeData);
             }
+            else
+            {
+                // No job keywords: the pie and the lower chart of the previous count are cleared.
+                this.DataContext = null;
+                this.chart.Child = null;
+            }
         }
         /// <summary>
         /// 按类型得到关键字表
@@ -316,6 +322,11 @@ namespace EvroVan
                     peopleCountDict["其他"] = currentDT.Rows.Count - departPeopleCount;
                 }
                 ShowShapeData(peopleCountDict,typeData);
+            }
+            else
+            {
+                this.DataContext = null;
+                this.chart.Child = null;
             }
             
         }

@@ -10,11 +10,10 @@ using System.Windows.Resources;
 using Zalvetro.DataBase;
 using Zalvetro.Business.User;
 using System.Data;
-using Zalvetro.Business.Tool;
 using System.Timers;
 using System.Diagnostics;
 using System.Windows.Threading;
-using EvroVan.ZalvetroService;
+using Zalvetro.Business.ZalvetroService;
 
 namespace EvroVan
 {

@@ -13,7 +13,7 @@ namespace EvroVan
     /// </summary>
     public partial class LeftMoneyAvailable : Window
     {
-        public LeftMoneyAvailable(DataTable tab,ZalvetroService.UserTariff tar)
+        public LeftMoneyAvailable(DataTable tab,Zalvetro.Business.ZalvetroService.UserTariff tar)
         {
             InitializeComponent();
             tabUser = tab;
@@ -25,8 +25,8 @@ namespace EvroVan
         private DataTable tabUser;
         private DispatcherTimer wxDT = new DispatcherTimer();
         private Thread wxThread = null;
-        private ZalvetroService.QueryService query = new ZalvetroService.QueryService();
-        private ZalvetroService.UserTariff userTar = new ZalvetroService.UserTariff();
+        private Zalvetro.Business.ZalvetroService.QueryService query = new Zalvetro.Business.ZalvetroService.QueryService();
+        private Zalvetro.Business.ZalvetroService.UserTariff userTar = new Zalvetro.Business.ZalvetroService.UserTariff();
         /// <summary>
         /// Stays "0" until the background query has finished.
         /// </summary>
@@ -101,7 +101,7 @@ namespace EvroVan
                     labSMSHave.Content = smsHave;
                     labEmailHave.Content = emailHave;
                     labFaxHave.Content = faxHave;
-                    labPhoneHave.Content = phoneSum;
+                    labPhoneAvailable.Content = phoneSum;
                     labSMSAvailable.Content = smsSum;
                     labEmailAvailable.Content = emailSum;
                     labFaxAvailable.Content = faxSum;
@@ -130,7 +130,7 @@ namespace EvroVan
                 if (wxDT.IsEnabled)
                 {
                     wxDT.Stop();
-                    labPhoneAvailable.Content = phoneHaveSend;
+                    labPhoneHave.Content = phoneHaveSend;
                 }
             }
         }

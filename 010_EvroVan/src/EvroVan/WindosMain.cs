@@ -6,12 +6,9 @@ using System.Windows.Documents;
 
 using EvroVan;
 using System.Windows.Threading;
-using Zalvetro.Business.Globals;
-using Zalvetro.Business.CommonMethod;
 using System.Net.NetworkInformation;
 
 using CyroNix;
-using Zalvetro.Log;
 using System.Reflection;
 
 

@@ -116,7 +116,7 @@ namespace EvroVan
             int type=GetTypPlan();
             TypePlan = type;
             //读取版本费率
-            ZalvetroService.QueryService eservice = new ZalvetroService.QueryService();
+            Zalvetro.Business.ZalvetroService.QueryService eservice = new Zalvetro.Business.ZalvetroService.QueryService();
 
             // The user id is needed by GetUserInfo below, so the check must come first.
             if (string.IsNullOrEmpty(ZalvetroSettings.UserId))
@@ -133,7 +133,7 @@ namespace EvroVan
             }
 
             //获取当前用户 包含版本信息的 费率信息
-            ZalvetroService.UserTariff t = eservice.QueryRankInfo(data.Rows[0]["dg_user_name"].ToString(), Convert.ToInt64(data.Rows[0]["rank_id"].ToString()));
+            Zalvetro.Business.ZalvetroService.UserTariff t = eservice.QueryRankInfo(data.Rows[0]["dg_user_name"].ToString(), Convert.ToInt64(data.Rows[0]["rank_id"].ToString()));
 
             // The rates come from the tariff for the first user row; rank_id in that row must
             // parse as Int64 or Convert throws.

@@ -72,4 +72,141 @@ namespace EvroVan.ZalvetroService
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
     public delegate void updateBanCompletedEventHandler(object sender, updateBanCompletedEventArgs e);
 
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class BGRenewalCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal BGRenewalCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class BackCostPhoneMoneyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal BackCostPhoneMoneyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class CheckUserCostAbilityAllCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal CheckUserCostAbilityAllCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class CheckUserCostPhoneCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal CheckUserCostPhoneCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class CheckUserNameCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal CheckUserNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class CostPhoneMoneyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal CostPhoneMoneyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class CreateBGUserInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal CreateBGUserInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class CreateUserInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal CreateUserInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class CreateUserInfoofDLCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal CreateUserInfoofDLCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class FAXQueryCurrentStateOfFAXIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal FAXQueryCurrentStateOfFAXIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class GetKeysCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal GetKeysCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class GetUserInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal GetUserInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class GetUserQXInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal GetUserQXInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class GetUserofDLCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal GetUserofDLCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class GetUsersfDLCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal GetUsersfDLCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class IntoMoneyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal IntoMoneyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class LoginUserCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal LoginUserCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class OpenBGCostCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal OpenBGCostCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class QueryAuthDateTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal QueryAuthDateTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class QueryRankInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal QueryRankInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class QuerySendMailInfoOfUserIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal QuerySendMailInfoOfUserIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class SMSQueryCurrentStateOfSMSIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal SMSQueryCurrentStateOfSMSIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
+    public partial class updateBanCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        internal updateBanCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
+    }
 }

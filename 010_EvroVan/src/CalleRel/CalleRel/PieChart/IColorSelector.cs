@@ -4,9 +4,8 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Controls.Primitives;
 using System.Windows.Controls.DataVisualization.Charting;
-using System.Windows.Controls.DataVisualization.Charting.Primitives;
 
-namespace CalleRel.CalleRel.PieChart
+namespace CalleRel.PieChart
 {
     /// <summary>
     /// Lets the chart pick a brush for each item from the item and its index.

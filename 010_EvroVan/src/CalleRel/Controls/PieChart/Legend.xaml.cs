@@ -136,14 +136,14 @@ namespace CalleRel.Controls.PieChart
             {
                 if (pm.SuccessClose)
                 {
-                    // Walks a fixed chain of parents up to the main control; each cast assumes
-                    // exactly this layout and throws if the tree is arranged differently.
+                    // Walks up from the chart (PieChartLayout: Grid, StackPanel, Legend) through the
+                    // page's panels to the page, the UserControl that the main window's Border holds.
                     StackPanel sp = (StackPanel)this.Parent;
                     Grid g = (Grid)sp.Parent;
                     UserControl uc_title = (UserControl)g.Parent;
-                    StackPanel sp1 = (StackPanel)uc_title.Parent;
-                    Grid g1 = (Grid)sp1.Parent;
-                    UserControl uc_main = (UserControl)g1.Parent;
+                    FrameworkElement g1 = (FrameworkElement)uc_title.Parent;
+                    while (!(g1 is UserControl)) g1 = (FrameworkElement)g1.Parent;
+                    UserControl uc_main = (UserControl)g1;
                     // Must run before the border's child is replaced: once uc_main is detached its
                     // Parent no longer leads to the Border that Tubiao walks up from.
                     Tubiao("btn_plan", uc_main);
