@@ -88,5 +88,38 @@ namespace Zalvetro.Business.PhoneReport {
                         userID});
             return ((zalvetro_AuditCallModel[])(results[0]));
         }
+        
+        /// <summary>
+        /// 外呼结果: one row per called number (callingnumber, result, billingfee, starttime,
+        /// relatedenddtmf, costtime, callednumber, seatphone, seatresult).
+        /// </summary>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/getCalledTaskResultByBatchNo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getCalledTaskResultByBatchNo(string key, string batchNo) {
+            object[] results = this.Invoke("getCalledTaskResultByBatchNo", new object[] {
+                        key,
+                        batchNo});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        /// <summary>
+        /// 创建外呼任务 under the batch number: the voice is played to every number from the caller
+        /// number; 1 when the task is created.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/addCallTask", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int addCallTask(string batchNo, int userID, string voiceID, string callID, string[] numbers, string transferKey, string replayKey, string redialTimes, string agentNumbers, double unitFee, int isWorkday) {
+            object[] results = this.Invoke("addCallTask", new object[] {
+                        batchNo,
+                        userID,
+                        voiceID,
+                        callID,
+                        numbers,
+                        transferKey,
+                        replayKey,
+                        redialTimes,
+                        agentNumbers,
+                        unitFee,
+                        isWorkday});
+            return ((int)(results[0]));
+        }
     }
 }

@@ -90,5 +90,35 @@ namespace Zalvetro.Business.ZalvetroService {
                         userInfo});
             return ((bool)(results[0]));
         }
+        
+        /// <summary>
+        /// 权限: the channels the user may use ("短信", "电话", "邮件", "传真").
+        /// </summary>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://zalvetro.example/GetUserQXInfo", RequestNamespace="http://zalvetro.example/", ResponseNamespace="http://zalvetro.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string[] GetUserQXInfo(string userID) {
+            object[] results = this.Invoke("GetUserQXInfo", new object[] {
+                        userID});
+            return ((string[])(results[0]));
+        }
+        
+        /// <summary>
+        /// 短信非法关键字.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://zalvetro.example/GetKeys", RequestNamespace="http://zalvetro.example/", ResponseNamespace="http://zalvetro.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string[] GetKeys() {
+            object[] results = this.Invoke("GetKeys", new object[0]);
+            return ((string[])(results[0]));
+        }
+        
+        /// <summary>
+        /// 短信状态报告: one SMSstatusReport per number of the send with this SMS ID (ReportStatus 0 = 发送成功).
+        /// </summary>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://zalvetro.example/SMSQueryCurrentStateOfSMSID", RequestNamespace="http://zalvetro.example/", ResponseNamespace="http://zalvetro.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public SMSstatusReport[] SMSQueryCurrentStateOfSMSID(string userID, string smsID) {
+            object[] results = this.Invoke("SMSQueryCurrentStateOfSMSID", new object[] {
+                        userID,
+                        smsID});
+            return ((SMSstatusReport[])(results[0]));
+        }
     }
 }
