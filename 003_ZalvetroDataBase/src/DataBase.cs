@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Data.OleDb;
 using System.Data.Sql;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;//forms
 using Common;
 
@@ -32,7 +36,55 @@ namespace Zalvetro.DataBase
         public DataBase(string strConnection)
         {
             this._strConnection = strConnection;
+            CreateDataBaseOrNot();
         }
+
+        /**
+         * 数据库文件不存在时，按它旁边的同名结构文件（.sql，Access SQL，语句以;分隔）新建数据库
+        */
+        private void CreateDataBaseOrNot()
+        {
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+            builder.ConnectionString = _strConnection;
+            string path = builder["Data Source"].ToString();
+            string schemaPath = Path.ChangeExtension(path, ".sql");
+            if (File.Exists(path) || !File.Exists(schemaPath))
+            {
+                return;
+            }
+            //ADOX按晚绑定新建空的.mdb文件（Jet 4.0格式）
+            Type catalogType = Type.GetTypeFromProgID("ADOX.Catalog");
+            object catalog = Activator.CreateInstance(catalogType);
+            object adoConnection = catalogType.InvokeMember("Create", BindingFlags.InvokeMethod, null, catalog, new object[] { _strConnection + ";Jet OLEDB:Engine Type=5" });
+            adoConnection.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, adoConnection, null);
+            //建表并插入代码用到的固定数据
+            using (OleDbConnection con = new OleDbConnection(_strConnection))
+            {
+                con.Open();
+                foreach (string sql in SchemaStatements(File.ReadAllText(schemaPath)))
+                {
+                    new OleDbCommand(sql, con).ExecuteNonQuery();
+                }
+            }
+        }
+
+        /**
+         * 把结构文件拆成一条条语句：去掉以--开头的注释行，按;分隔，跳过空语句
+        */
+        public static List<string> SchemaStatements(string schema)
+        {
+            List<string> statements = new List<string>();
+            string text = Regex.Replace(schema, @"^\s*--.*$", "", RegexOptions.Multiline);
+            foreach (string part in text.Split(';'))
+            {
+                if (part.Trim().Length > 0)
+                {
+                    statements.Add(part.Trim());
+                }
+            }
+            return statements;
+        }
+
         /**
          * 这是属性，返回数据库连接字符串
         */

@@ -191,7 +191,7 @@ namespace Zalvetro.Business.Zalvetro_Plan
                 {
                     con.Open();
                     OleDbTransaction trans = con.BeginTransaction();
-                    Execute(con, trans, "insert into MarketingPlan(Flag,Table_Flag,Plan_Name,Plan_Type,Goal_Group,Start_Time,End_Time,Predict_Cost,Plan_Descript,Plan_State,Schedule,Creat_Time,Record_Acount) values(?,?,?,?,?,?,?,?,?,?,?,?,?)",
+                    Execute(con, trans, "insert into MarketingPlan(Flag,Table_Flag,Plan_Name,Plan_Type,Goal_Group,Start_Time,End_Time,Predict_Cost,r2,Plan_State,Schedule,Creat_Time,Record_Acount) values(?,?,?,?,?,?,?,?,?,?,?,?,?)",
                         flag, tableFlag, planName, types[0], types.Length > 1 ? types[1] : "", startTime, endTime, _cost.ToString(), describe, "0", schedule.ToString(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), _count.ToString());
                     string planID = new OleDbCommand("select @@IDENTITY", con, trans).ExecuteScalar().ToString();
                     foreach (string[] row in rows)
