@@ -338,8 +338,7 @@ namespace EvroVan
         {
             for (int i = 0; i < dataGrid1.Items.Count; i++)
             {
-                // ContainerFromIndex returns null for rows whose container has not been generated,
-                // so only realized rows are unticked here.
+                // Row virtualization is off (XAML), so every row has a container once the grid is built.
                 DataGridRow ItemContainerGenerator_Row = (DataGridRow)dataGrid1.ItemContainerGenerator.ContainerFromIndex(i);
                 if (ItemContainerGenerator_Row != null)
                 {
@@ -369,7 +368,7 @@ namespace EvroVan
         {
             for (int i = 0; i < dataGrid1.Items.Count; i++)
             {
-                // As in grid_Uncheck, only rows with a generated container are ticked.
+                // As in grid_Uncheck, every row's check box is ticked.
                 DataGridRow ItemContainerGenerator_Row = (DataGridRow)dataGrid1.ItemContainerGenerator.ContainerFromIndex(i);
                 if (ItemContainerGenerator_Row != null)
                 {

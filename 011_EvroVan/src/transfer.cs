@@ -143,6 +143,7 @@ namespace EvroVan
 
 
                 string url = "http://203.0.113.10:777/Zalvetro_config.xml";
+                url = System.Configuration.ConfigurationManager.AppSettings["UpdateConfigUrl"] ?? url;//transfer.exe.config 指向的更新服务器
 
                 WebRequest wReq = WebRequest.Create(url);
 
@@ -212,7 +213,7 @@ namespace EvroVan
 
                 WebClient downfile = new WebClient();
 
-                downfile.DownloadFile("http://203.0.113.10:777/Zalvetro_config.xml",
+                downfile.DownloadFile(url,
 
                     "Zalvetro_config.xml");
 

@@ -73,6 +73,15 @@ namespace WebServiceStandIn
         void Reply(HttpListenerContext context)
         {
             string body;
+            if (context.Request.HttpMethod == "GET" && context.Request.Url.AbsolutePath.EndsWith("/Zalvetro_config.xml"))
+            {
+                // transfer.exe's update check: no update is offered.
+                byte[] config = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><AutoUpdater></AutoUpdater>");
+                context.Response.ContentType = "text/xml; charset=utf-8";
+                context.Response.OutputStream.Write(config, 0, config.Length);
+                context.Response.Close();
+                return;
+            }
             try
             {
                 XElement call;
@@ -450,6 +459,28 @@ namespace WebServiceStandIn
                     table.Rows.Add((int)n.Attribute("id"), (string)n.Attribute("number"));
             }
             return table;
+        }
+
+        /// <summary>
+        /// 语音列表: all the user's voices with their audit state (0 passed, 1 rejected).
+        /// </summary>
+        object getAllAuditVoiceByUserID(Call c)
+        {
+            XElement u = User(c["userID"]);
+            return (u == null ? Enumerable.Empty<XElement>() : u.Elements("voice")).Concat(voices.Where(v => (string)v.Attribute("user") == c["userID"]))
+                .Select(v => E("zalvetro_AuditVoiceModel", E("voiceID", (string)v.Attribute("id")), E("voiceName", (string)v.Attribute("name")),
+                    E("createUserID", c["userID"]), E("auditStatus", (string)v.Attribute("auditStatus") ?? "0"), E("auditUserID", 0)));
+        }
+
+        /// <summary>
+        /// 外显号码列表: the user's caller numbers, all passed.
+        /// </summary>
+        object getAllAuditCallByUserID(Call c)
+        {
+            XElement u = User(c["userID"]);
+            return (u == null ? Enumerable.Empty<XElement>() : u.Elements("caller"))
+                .Select(n => E("zalvetro_AuditCallModel", E("callID", (string)n.Attribute("id")), E("callNumber", (string)n.Attribute("number")),
+                    E("callIDType", 0), E("createUserID", c["userID"]), E("auditStatus", 0), E("auditUserID", 0)));
         }
 
         /// <summary>

@@ -153,8 +153,8 @@ namespace Zalvetro.Tests
             }
         }
 
-        // 语音外呼 (Phone_createyy, Phone_send, Phone_StateReport): an uploaded WAVE voice joins the
-        // user's voices; a call task made with a voice and the caller number is reported by its
+        // 语音外呼 (Phone_createyy, Phone_yylist, Phone_send, Phone_StateReport): an uploaded WAVE voice
+        // joins the user's voices; a call task made with a voice and the caller number is reported by its
         // batch number, in results and statistics; the stand-in keeps no recordings.
         [Fact]
         public void ACallTaskIsReportedByItsBatchNumber()
@@ -165,6 +165,7 @@ namespace Zalvetro.Tests
                 byte[] wave = Encoding.ASCII.GetBytes("RIFF\0\0\0\0WAVEfmt ");
                 Assert.True(audit.addVoice("sdfSF34V", new zalvetro_AuditVoiceModel { voiceName = "新品", voiceFiles = Convert.ToBase64String(wave), createUserID = 10001 }));
                 Assert.Equal(new[] { "欢迎语", "新品" }, audit.getCallVoice(10001).Rows.Cast<DataRow>().Select(r => r["voiceName"]));
+                Assert.Equal(new[] { "欢迎语:0", "新品:0" }, audit.getAllAuditVoiceByUserID(10001).Select(v => v.voiceName + ":" + v.auditStatus));
                 DataRow caller = Assert.Single(audit.getCallNumber(10001).Rows.Cast<DataRow>());
 
                 Assert.Equal(1, audit.addCallTask("100012024-03-01", 10001, "1", caller["callID"].ToString(), new[] { "13800000001", "12" }, "", "", "1", "", 0.3, 0));

@@ -71,7 +71,7 @@ namespace Zalvetro.Business.FAX
                 for (int i = 0; i <conListCount; i++)
                 {
                     FAXResult tempResult = new FAXResult();
-                    tempResult.ClientTaskID = Convert.ToInt32(connList.Item(i).SelectSingleNode("ClientTaskID").InnerText);
+                    tempResult.ClientTaskID = Convert.ToInt64(connList.Item(i).SelectSingleNode("ClientTaskID").InnerText);
                     tempResult.Result = Convert.ToInt32(connList.Item(i).SelectSingleNode("result").InnerText);
                     tempResult.StartTime = connList.Item(i).SelectSingleNode("startTime").InnerText;
                     tempResult.CostTime = Convert.ToInt32(connList.Item(i).SelectSingleNode("CostTime").InnerText);

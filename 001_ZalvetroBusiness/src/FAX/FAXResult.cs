@@ -5,7 +5,7 @@ namespace Zalvetro.Business.FAX
     /// </summary>
     public class FAXResult
     {
-        private int _clientTaskID;
+        private long _clientTaskID;
         private int _result;
         private string _startTime;
         private int _costTime;
@@ -15,7 +15,7 @@ namespace Zalvetro.Business.FAX
         /// </summary>
         private int _sendTime;
         private double _billingFee;
-        public int ClientTaskID
+        public long ClientTaskID
         {
             get{return _clientTaskID;}
             set{_clientTaskID=value;}

@@ -565,8 +565,6 @@ namespace Zalvetro.Business.Mail
             sendDto.SenderEmail = sendMail;
             sendDto.SenderName =sendName;
 
-            // Created before the try so the catch can read it. If SendMail throws, this instance
-            // is never replaced.
             cn.com.easeye.app.EaseyeReturnDTO edRTSend = new cn.com.easeye.app.EaseyeReturnDTO();
             try
             {

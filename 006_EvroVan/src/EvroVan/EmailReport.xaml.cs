@@ -444,8 +444,8 @@ namespace EvroVan
 
         /// <summary>
         /// Three passes: clickers with process 15, forwarders with 0x10 (16), openers with 14, all
-        /// with client type 2. Each email gets a client record and then an operation record. A
-        /// recipient in several groups is written once per group. The first failure ends all
+        /// with client type 2. Each email gets a client record and then an operation record unless it
+        /// already has them, so a recipient in several groups is written once. The first failure ends all
         /// remaining inserts with a fixed message.
         /// </summary>
         public void Insert_Client()

@@ -315,11 +315,8 @@ namespace EvroVan
         /// <param name="name"></param>
         public void Tubiao(string name, UserControl uc)
         {
-            // The page's outer UserControl must sit in a Border inside a Grid whose parent is the
-            // Window. Otherwise the casts throw.
-            Border borderb = (Border)(uc.Parent);
-            Grid gridb = (Grid)borderb.Parent;
-            Window win = (Window)(gridb.Parent);
+            // The window that holds the page, however deeply the page is nested.
+            Window win = Window.GetWindow(uc);
             // Every name here must exist as an Image in the window. FindName returns null for a
             // missing name, and setting Tag would then throw.
             List<string> li = new List<String>() { "btn_index", "btn_search", "btn_link", "btn_asy", "btn_plan", "btn_sell", "btn_crm" };

@@ -108,6 +108,7 @@ namespace EvroVan
                 if (ZalvetroSettings._process != null)
                 {
                     ZalvetroSettings._process.Kill();
+                    ZalvetroSettings._process = null;//已结束，关闭时不再结束一次
                 }
                 
                 // Set before Close so Window_Closing lets the window close instead of hiding it.
