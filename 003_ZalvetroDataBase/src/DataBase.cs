@@ -137,7 +137,7 @@ namespace Zalvetro.DataBase
         /**
          * 带一个参数值的查询函数，sql语句中用?表示参数位置
         */
-        private DataTable QueryBySqlWithValue(string sql, string value)
+        public DataTable QueryBySqlWithValue(string sql, string value)
         {
             using (OleDbConnection con = new OleDbConnection(_strConnection))
             {

@@ -23,8 +23,8 @@ namespace EvroVan
         /// These connection strings are static and read once. dg and db below are built from them
         /// for every dialog.
         /// </summary>
-        public static string dgacess_connection = Zalvetro_SetupPlan_Sql.DG_DBStr;
-        public static string dbacess_connection = Zalvetro_SetupPlan_Sql.BG_DBStr;
+        public static string dgacess_connection = Zalvetro.Business.Business_Sql.DG_DBStr;
+        public static string dbacess_connection = Zalvetro.Business.Business_Sql.BG_DBStr;
 
         lod lo = new lod();
         public string userID;

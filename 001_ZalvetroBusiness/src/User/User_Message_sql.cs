@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.OleDb;
 
 namespace Zalvetro.Business.User
 {
@@ -21,14 +20,7 @@ namespace Zalvetro.Business.User
         public DataTable Get_User_Message(string user_id)
         {
             string sql = "select UserID,EMAIL_Cost,FAX_Cost,PHONE_Cost,SMS_Cost FROM USER_INFO WHERE UserID = ?";
-            DataTable dt = new DataTable();
-            using (OleDbConnection con = new OleDbConnection(Business_Sql.DG_DBStr))
-            {
-                OleDbDataAdapter oda = new OleDbDataAdapter(sql, con);
-                oda.SelectCommand.Parameters.AddWithValue("?", user_id ?? string.Empty);
-                oda.Fill(dt);
-            }
-            return dt;
+            return db.QueryBySqlWithValue(sql, user_id);
         }
     }
 }

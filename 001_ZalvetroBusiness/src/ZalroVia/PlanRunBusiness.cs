@@ -145,7 +145,7 @@ namespace Zalvetro.Business.ZalroVia
         /// <summary>
         /// Runs one insert, update or delete; false when it fails, like DataBase.Insert_Table.
         /// </summary>
-        internal static bool Execute(string sql, params object[] values)
+        public static bool Execute(string sql, params object[] values)
         {
             using (OleDbConnection con = new OleDbConnection(dg.StrConnection))
             {
@@ -164,7 +164,7 @@ namespace Zalvetro.Business.ZalroVia
             }
         }
 
-        private static void AddValues(OleDbCommand cmd, object[] values)
+        internal static void AddValues(OleDbCommand cmd, object[] values)
         {
             foreach (object value in values)
             {

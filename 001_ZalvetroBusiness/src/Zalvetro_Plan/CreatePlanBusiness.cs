@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using Zalvetro.Business.User;
+using Zalvetro.Business.ZalroVia;
 using Zalvetro.Business.ZalvetroService;
 
 namespace Zalvetro.Business.Zalvetro_Plan
@@ -213,10 +214,7 @@ namespace Zalvetro.Business.Zalvetro_Plan
         private static void Execute(OleDbConnection con, OleDbTransaction trans, string sql, params string[] values)
         {
             OleDbCommand cmd = new OleDbCommand(sql, con, trans);
-            foreach (string value in values)
-            {
-                cmd.Parameters.AddWithValue("?", value ?? string.Empty);
-            }
+            PlanRunBusiness.AddValues(cmd, values);
             cmd.ExecuteNonQuery();
         }
 

@@ -1,5 +1,5 @@
 using System;
-using System.Data.OleDb;
+using Zalvetro.Business.ZalroVia;
 
 namespace EvroVan.DLL
 {
@@ -26,24 +26,14 @@ namespace EvroVan.DLL
 
         private bool Insert(string table, string clientId, string type, string value, string eleValue)
         {
-            string sql = "insert into " + table + "(CLIENT_ID,Create_Date,Create_Type_Value,Create_Value,Ele_Value) values(?,?,?,?,?)";
-            using (OleDbConnection con = new OleDbConnection(ZalroVia_Sql.DG_DBStr))
+            try
             {
-                try
-                {
-                    con.Open();
-                    OleDbCommand cmd = new OleDbCommand(sql, con);
-                    cmd.Parameters.AddWithValue("?", Convert.ToInt32(clientId));
-                    cmd.Parameters.Add("?", OleDbType.Date).Value = DateTime.Now;
-                    cmd.Parameters.AddWithValue("?", type);
-                    cmd.Parameters.AddWithValue("?", value ?? string.Empty);
-                    cmd.Parameters.AddWithValue("?", eleValue ?? string.Empty);
-                    return cmd.ExecuteNonQuery() > 0;
-                }
-                catch (Exception)
-                {
-                    return false;
-                }
+                return PlanRunBusiness.Execute("insert into " + table + "(CLIENT_ID,Create_Date,Create_Type_Value,Create_Value,Ele_Value) values(?,?,?,?,?)",
+                    Convert.ToInt32(clientId), DateTime.Now, type, value, eleValue);
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
     }
