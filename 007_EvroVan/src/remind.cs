@@ -64,9 +64,8 @@ namespace EvroVan
             return dic;
         }
        
-        public Dictionary<string, string> ReplaceYear(Dictionary<string, string> dic, string year = null)
+        public Dictionary<string, string> ReplaceYear(Dictionary<string, string> dic, string year)
         {
-            year = year ?? getYear();
             Dictionary<string, string> dic1 = new Dictionary<string, string>();
             foreach (string id in dic.Keys)
             {

@@ -76,7 +76,7 @@ namespace System.Windows.Controls.DataVisualization.Charting
             {
                 double y = plot.Bottom - plot.Height * t / 4;
                 dc.DrawLine(new Pen(Brushes.LightGray, 0.5), new Point(plot.Left, y), new Point(plot.Right, y));
-                var label = Text(Math.Round(max * t / 4, 1).ToString(CultureInfo.CurrentCulture), face, dip, Brushes.Black);
+                var label = Text(Math.Round(max * t / 4, 1).ToString(CultureInfo.CurrentCulture), face, dip);
                 dc.DrawText(label, new Point(plot.Left - label.Width - 4, y - label.Height / 2));
             }
 
@@ -84,7 +84,7 @@ namespace System.Windows.Controls.DataVisualization.Charting
             int every = Math.Max(1, (int)Math.Ceiling(categories.Count * 40 / plot.Width));
             for (int c = 0; c < categories.Count; c += every)
             {
-                var label = Text(categories[c], face, dip, Brushes.Black);
+                var label = Text(categories[c], face, dip);
                 dc.DrawText(label, new Point(plot.Left + c * step - label.Width / 2, plot.Bottom + 4));
             }
 
@@ -104,13 +104,13 @@ namespace System.Windows.Controls.DataVisualization.Charting
                 // Legend: one colour mark and title per series, right of the plot.
                 double ly = plot.Top + i * 18;
                 dc.DrawRectangle(pen.Brush, null, new Rect(plot.Right + 15, ly + 4, 12, 8));
-                dc.DrawText(Text(Convert.ToString(Series[i].Title), face, dip, Brushes.Black), new Point(plot.Right + 32, ly));
+                dc.DrawText(Text(Convert.ToString(Series[i].Title), face, dip), new Point(plot.Right + 32, ly));
             }
         }
 
-        FormattedText Text(string text, Typeface face, double dip, Brush brush)
+        FormattedText Text(string text, Typeface face, double dip)
         {
-            return new FormattedText(text ?? "", CultureInfo.CurrentCulture, FlowDirection.LeftToRight, face, 11, brush, dip);
+            return new FormattedText(text ?? "", CultureInfo.CurrentCulture, FlowDirection.LeftToRight, face, 11, Brushes.Black, dip);
         }
     }
 }

@@ -332,7 +332,7 @@ namespace WebServiceStandIn
         // ---- E-mail platform ----
 
         const int MailOk = 200, MailNone = 400, MailUnknown = 404;
-        readonly Dictionary<string, string> templates = new Dictionary<string, string>();
+        readonly HashSet<string> templates = new HashSet<string>();
         readonly Dictionary<string, List<string>> groups = new Dictionary<string, List<string>>();
         readonly List<Tuple<int, string, DateTime, List<string>>> mailLists = new List<Tuple<int, string, DateTime, List<string>>>();
 
@@ -354,14 +354,14 @@ namespace WebServiceStandIn
 
         object UpdateTemplate(Call c)
         {
-            templates[c.All("TemplateName").First()] = c.All("Body").FirstOrDefault();
+            templates.Add(c.All("TemplateName").First());
             return Code(MailOk);
         }
 
         object SendMail(Call c)
         {
             string template = c["templateName"];
-            if (template == null || !templates.ContainsKey(template))
+            if (template == null || !templates.Contains(template))
             {
                 return Code(MailUnknown);
             }
@@ -387,7 +387,7 @@ namespace WebServiceStandIn
             {
                 return Code(MailNone);
             }
-            templates[c.All("TemplateName").First()] = c.All("Body").FirstOrDefault();
+            templates.Add(c.All("TemplateName").First());
             return Code(SendList(c.All("MailListName").First(), to.ToList()));
         }
 
@@ -428,10 +428,18 @@ namespace WebServiceStandIn
         readonly List<XElement> voices = new List<XElement>();
         readonly Dictionary<string, DataTable> callTasks = new Dictionary<string, DataTable>();
 
-        IEnumerable<XElement> Voices(string userID)
+        /// <summary>
+        /// The user's voices of the data file (all passed) and those uploaded, whatever their audit state.
+        /// </summary>
+        IEnumerable<XElement> AllVoices(string userID)
         {
             XElement u = User(userID);
-            return (u == null ? Enumerable.Empty<XElement>() : u.Elements("voice")).Concat(voices.Where(v => (string)v.Attribute("user") == userID && (string)v.Attribute("auditStatus") == "0"));
+            return (u == null ? Enumerable.Empty<XElement>() : u.Elements("voice")).Concat(voices.Where(v => (string)v.Attribute("user") == userID));
+        }
+
+        IEnumerable<XElement> Voices(string userID)
+        {
+            return AllVoices(userID).Where(v => ((string)v.Attribute("auditStatus") ?? "0") == "0");
         }
 
         /// <summary>
@@ -466,9 +474,7 @@ namespace WebServiceStandIn
         /// </summary>
         object getAllAuditVoiceByUserID(Call c)
         {
-            XElement u = User(c["userID"]);
-            return (u == null ? Enumerable.Empty<XElement>() : u.Elements("voice")).Concat(voices.Where(v => (string)v.Attribute("user") == c["userID"]))
-                .Select(v => E("zalvetro_AuditVoiceModel", E("voiceID", (string)v.Attribute("id")), E("voiceName", (string)v.Attribute("name")),
+            return AllVoices(c["userID"]).Select(v => E("zalvetro_AuditVoiceModel", E("voiceID", (string)v.Attribute("id")), E("voiceName", (string)v.Attribute("name")),
                     E("createUserID", c["userID"]), E("auditStatus", (string)v.Attribute("auditStatus") ?? "0"), E("auditUserID", 0)));
         }
 

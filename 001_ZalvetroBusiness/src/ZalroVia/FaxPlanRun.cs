@@ -36,7 +36,7 @@ namespace Zalvetro.Business.ZalroVia
                     return false;
                 }
                 // One task ID per number: the plan ID followed by the number's position in five
-                // digits (plan 12, third number: 1200002). The fax results give it back as an int.
+                // digits (plan 12, third number: 1200002). The fax results give it back as a long.
                 string[] indexes = new string[faxes.Count];
                 for (int i = 0; i < faxes.Count; i++)
                 {
@@ -62,7 +62,7 @@ namespace Zalvetro.Business.ZalroVia
         /// The results come for all the user's tasks and are matched by task ID; a failed query
         /// leaves the states as they are.
         /// </summary>
-        public void RefreshFax_State(int userID, string planName)
+        public void RefreshFax_State(string planName)
         {
             try
             {

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Zalvetro.Business.User;
 using Zalvetro.Business.ZalroVia;
 
 namespace EvroVan
@@ -15,18 +14,15 @@ namespace EvroVan
     public partial class Fax_Report : UserControl
     {
         public string PlanName;
-        int userID;           //用户ID
         Thread thRefresh = null;
         DataTable tab = new DataTable();
         DispatcherTimer dispatcherTimer = new DispatcherTimer();  //定时器对象
-        Get_This_User thisUser = new Get_This_User();
         FaxPlanRun faxRun = new FaxPlanRun();
 
         public Fax_Report(string planName)
         {
             PlanName = planName;
             InitializeComponent();
-            userID = Convert.ToInt32(thisUser.GetUserID());
             dispatcherTimer.Tick += new EventHandler(CheckRefresh);
             dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 1);
         }
@@ -46,7 +42,7 @@ namespace EvroVan
             {
                 try
                 {
-                    faxRun.RefreshFax_State(userID, PlanName);
+                    faxRun.RefreshFax_State(PlanName);
                     tab = faxRun.Fax_StateRecord(PlanName);
                 }
                 catch (Exception)

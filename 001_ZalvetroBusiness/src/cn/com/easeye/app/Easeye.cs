@@ -238,72 +238,52 @@ namespace Zalvetro.Business.cn.com.easeye.app
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class AccountUserGetCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal AccountUserGetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public AccountUserGetReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((AccountUserGetReturnDTO)(this.results[0])); } }
+        internal AccountUserGetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class AddContactGroupCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal AddContactGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal AddContactGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class EY_GetSumReportCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal EY_GetSumReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EY_MailStatusReportDTO[] Result { get { this.RaiseExceptionIfNecessary(); return ((EY_MailStatusReportDTO[])(this.results[0])); } }
+        internal EY_GetSumReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class EY_ImportContactByGroupDetailedCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal EY_ImportContactByGroupDetailedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeDetailedResultReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeDetailedResultReturnDTO)(this.results[0])); } }
+        internal EY_ImportContactByGroupDetailedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class EY_SendMailListRequestCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal EY_SendMailListRequestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal EY_SendMailListRequestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetAccountUserListCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetAccountUserListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public AccountUserListReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((AccountUserListReturnDTO)(this.results[0])); } }
+        internal GetAccountUserListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetContactGroupListCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetContactGroupListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public GetContactGroupListReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((GetContactGroupListReturnDTO)(this.results[0])); } }
+        internal GetContactGroupListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetContactListCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetContactListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public GetContactListReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((GetContactListReturnDTO)(this.results[0])); } }
+        internal GetContactListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetCountByGroupNameCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetCountByGroupNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public int Result { get { this.RaiseExceptionIfNecessary(); return ((int)(this.results[0])); } }
+        internal GetCountByGroupNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetGroupInfoByGroupNameCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetGroupInfoByGroupNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public GetGroupInfoReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((GetGroupInfoReturnDTO)(this.results[0])); } }
+        internal GetGroupInfoByGroupNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
@@ -313,51 +293,37 @@ namespace Zalvetro.Business.cn.com.easeye.app
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetImportFailedRecordsCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetImportFailedRecordsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeDetailedResultReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeDetailedResultReturnDTO)(this.results[0])); } }
+        internal GetImportFailedRecordsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetMailContactInActionCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetMailContactInActionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public MailContactInActionReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((MailContactInActionReturnDTO)(this.results[0])); } }
+        internal GetMailContactInActionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetMailReportDetailCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetMailReportDetailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public MailReportDetailReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((MailReportDetailReturnDTO)(this.results[0])); } }
+        internal GetMailReportDetailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetMailReportDetailExtCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetMailReportDetailExtCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public MailReportDetailExtReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((MailReportDetailExtReturnDTO)(this.results[0])); } }
+        internal GetMailReportDetailExtCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetMailSenderStatusCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetMailSenderStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeMailSenderStatusReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeMailSenderStatusReturnDTO)(this.results[0])); } }
+        internal GetMailSenderStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetMailSumReportCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetMailSumReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public MailSumReportReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((MailSumReportReturnDTO)(this.results[0])); } }
+        internal GetMailSumReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetProjectListCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetProjectListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public GetProjectListReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((GetProjectListReturnDTO)(this.results[0])); } }
+        internal GetProjectListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
@@ -372,44 +338,32 @@ namespace Zalvetro.Business.cn.com.easeye.app
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetSMTPBulkReportCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetSMTPBulkReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public SMTPBulkReportDTO Result { get { this.RaiseExceptionIfNecessary(); return ((SMTPBulkReportDTO)(this.results[0])); } }
+        internal GetSMTPBulkReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetSMTPPlainReportCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetSMTPPlainReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public SMTPPlainReportDTO Result { get { this.RaiseExceptionIfNecessary(); return ((SMTPPlainReportDTO)(this.results[0])); } }
+        internal GetSMTPPlainReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetSMTPReportDetailCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetSMTPReportDetailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public SMTPReportDetailDTO Result { get { this.RaiseExceptionIfNecessary(); return ((SMTPReportDetailDTO)(this.results[0])); } }
+        internal GetSMTPReportDetailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetSmtpQueueInfoCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetSmtpQueueInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public SmtpQueueInfoReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((SmtpQueueInfoReturnDTO)(this.results[0])); } }
+        internal GetSmtpQueueInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetSmtpSendResultByEmailCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetSmtpSendResultByEmailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public SmtpSendResultReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((SmtpSendResultReturnDTO)(this.results[0])); } }
+        internal GetSmtpSendResultByEmailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetSmtpSendResultCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetSmtpSendResultCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public SmtpSendResultPaginationReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((SmtpSendResultPaginationReturnDTO)(this.results[0])); } }
+        internal GetSmtpSendResultCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
@@ -419,23 +373,17 @@ namespace Zalvetro.Business.cn.com.easeye.app
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetTemplateListCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetTemplateListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public GetTemplateListReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((GetTemplateListReturnDTO)(this.results[0])); } }
+        internal GetTemplateListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetTransMailHardBounceListCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetTransMailHardBounceListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public TransMailBounceGetReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((TransMailBounceGetReturnDTO)(this.results[0])); } }
+        internal GetTransMailHardBounceListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetTransMailSpamReportsListCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetTransMailSpamReportsListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public TransMailBounceGetReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((TransMailBounceGetReturnDTO)(this.results[0])); } }
+        internal GetTransMailSpamReportsListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
@@ -445,51 +393,37 @@ namespace Zalvetro.Business.cn.com.easeye.app
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetWebServiceReportDetailExtCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetWebServiceReportDetailExtCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public WebServiceReportDetailExtReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((WebServiceReportDetailExtReturnDTO)(this.results[0])); } }
+        internal GetWebServiceReportDetailExtCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetWebServiceSumReportCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetWebServiceSumReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public WebServiceReportReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((WebServiceReportReturnDTO)(this.results[0])); } }
+        internal GetWebServiceSumReportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class HelloWorldCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal HelloWorldCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        internal HelloWorldCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class ImportContactByGroupCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal ImportContactByGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal ImportContactByGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class ImportContactByGroupDetailedCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal ImportContactByGroupDetailedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeDetailedResultReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeDetailedResultReturnDTO)(this.results[0])); } }
+        internal ImportContactByGroupDetailedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class ImportContactByGroupExtCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal ImportContactByGroupExtCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeDetailedResultReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeDetailedResultReturnDTO)(this.results[0])); } }
+        internal ImportContactByGroupExtCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class ImportListSentTagCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal ImportListSentTagCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal ImportListSentTagCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
@@ -499,51 +433,37 @@ namespace Zalvetro.Business.cn.com.easeye.app
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class MoveContactToNewGroupCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal MoveContactToNewGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal MoveContactToNewGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class QueryContactByGroupCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal QueryContactByGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+        internal QueryContactByGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class RemoveTemplateCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal RemoveTemplateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal RemoveTemplateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class SendMailCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal SendMailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal SendMailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class SendMailListRequestByGroupCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal SendMailListRequestByGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal SendMailListRequestByGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class SendMailListRequestCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal SendMailListRequestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal SendMailListRequestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class SendMailReportResponseCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal SendMailReportResponseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public MailStatusReportDTO Result { get { this.RaiseExceptionIfNecessary(); return ((MailStatusReportDTO)(this.results[0])); } }
+        internal SendMailReportResponseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
@@ -553,58 +473,42 @@ namespace Zalvetro.Business.cn.com.easeye.app
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class TemplateGetCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal TemplateGetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public TemplateGetReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((TemplateGetReturnDTO)(this.results[0])); } }
+        internal TemplateGetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class UpdateContactGroupCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal UpdateContactGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal UpdateContactGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class UpdateProjectCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal UpdateProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal UpdateProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class UpdateRecipientsStatusCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal UpdateRecipientsStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeDetailedResultReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeDetailedResultReturnDTO)(this.results[0])); } }
+        internal UpdateRecipientsStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class UpdateRecipientsStatusExtCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal UpdateRecipientsStatusExtCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeDetailedResultReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeDetailedResultReturnDTO)(this.results[0])); } }
+        internal UpdateRecipientsStatusExtCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class UpdateTemplateCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal UpdateTemplateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal UpdateTemplateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class UploadAttachmentCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal UploadAttachmentCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public AttachmentReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((AttachmentReturnDTO)(this.results[0])); } }
+        internal UploadAttachmentCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class ValidateEmailCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal ValidateEmailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal ValidateEmailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
@@ -614,65 +518,47 @@ namespace Zalvetro.Business.cn.com.easeye.app
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class AddProjectCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal AddProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal AddProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class AddMailTopicCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal AddMailTopicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal AddMailTopicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class AttachmentQueryCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal AttachmentQueryCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public AttachmentReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((AttachmentReturnDTO)(this.results[0])); } }
+        internal AttachmentQueryCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class CancelMaillistCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal CancelMaillistCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeDetailedResultReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeDetailedResultReturnDTO)(this.results[0])); } }
+        internal CancelMaillistCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class DeleteSenderCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal DeleteSenderCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal DeleteSenderCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class DeleteUserCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal DeleteUserCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal DeleteUserCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class DeleteProjectCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal DeleteProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal DeleteProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class DeleteProjectAndListCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal DeleteProjectAndListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal DeleteProjectAndListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class DeleteMailTopicCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal DeleteMailTopicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal DeleteMailTopicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
@@ -682,16 +568,12 @@ namespace Zalvetro.Business.cn.com.easeye.app
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class DeleteContactGroupByGroupIdCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal DeleteContactGroupByGroupIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal DeleteContactGroupByGroupIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class DeleteContactByGroupCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal DeleteContactByGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeDetailedResultReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeDetailedResultReturnDTO)(this.results[0])); } }
+        internal DeleteContactByGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
@@ -701,22 +583,16 @@ namespace Zalvetro.Business.cn.com.easeye.app
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetMailTopicCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetMailTopicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public GetTopicByTopicNameReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((GetTopicByTopicNameReturnDTO)(this.results[0])); } }
+        internal GetMailTopicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class GetMailTopicsCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal GetMailTopicsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public GetTopicReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((GetTopicReturnDTO)(this.results[0])); } }
+        internal GetMailTopicsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 
     [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
     public partial class ModifyMailTopicCompletedEventArgs : AsyncCompletedEventArgs {
-        private object[] results;
-        internal ModifyMailTopicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public EaseyeReturnDTO Result { get { this.RaiseExceptionIfNecessary(); return ((EaseyeReturnDTO)(this.results[0])); } }
+        internal ModifyMailTopicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { }
     }
 }
