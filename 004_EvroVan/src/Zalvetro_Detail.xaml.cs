@@ -12,10 +12,10 @@ namespace EvroVan
         {
             InitializeComponent();
             border_userInfo.Child = new Zalvetro_Detail_UserInfo(client);
-            dg_sms.ItemsSource = sms;
-            dg_fax.ItemsSource = fax;
-            dg_email.ItemsSource = email;
-            dg_plan.ItemsSource = plan;
+            tab_sms.Content = sms;
+            tab_fax.Content = fax;
+            tab_email.Content = email;
+            tab_plan.Content = plan;
         }
     }
 }
