@@ -48,7 +48,8 @@ namespace EvroVan
         }
 
         /// <summary>
-        /// 上传：第一行是表头（Tool.CorrespondingDiction 的中文列名），文件名作历史纪录名称
+        /// 上传：表头取自工作表的第一行（Tool.CorrespondingDiction 的中文列名），ReadExcel 读出的每一行都是数据，
+        /// 文件名作历史纪录名称
         /// </summary>
         private void btn_upload_Click(object sender, RoutedEventArgs e)
         {
@@ -59,16 +60,22 @@ namespace EvroVan
                 return;
             }
             DataTable dt = ExcelPlug.ReadExcel(dialog.FileName, null);
-            if (dt.Rows.Count <= 1)
+            if (dt.Rows.Count == 0)
             {
                 MessageBox.Show("上传文件没有可用数据", "消息提醒", MessageBoxButton.OK, MessageBoxImage.Information);
                 return;
             }
             Dictionary<string, string> diction = Tool.CorrespondingDiction();
             string columns = "searchId,Pici_ID,Pici_return,UploadTime";
+            //ReadExcel 从表头的下一行读起，表头在工作表本身的第一行
+            NPOI.SS.UserModel.IRow headerRow;
+            using (FileStream file = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read))
+            {
+                headerRow = new NPOI.HSSF.UserModel.HSSFWorkbook(file).GetSheetAt(0).GetRow(0);
+            }
             for (int i = 0; i < dt.Columns.Count; i++)
             {
-                string header = dt.Rows[0][i].ToString();
+                string header = Convert.ToString(headerRow.GetCell(i));
                 if (!diction.ContainsKey(header))
                 {
                     MessageBox.Show("表头【" + header + "】不是可识别的列名，请检查后再上传", "消息提醒", MessageBoxButton.OK, MessageBoxImage.Warning);
@@ -90,7 +97,7 @@ namespace EvroVan
                 Tool.GetPici_Number(historyID, userID, Tool.NumberMode.Mode15), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             List<string[]> insertSql = new List<string[]>();
             DataTable rows = dt.Clone();
-            for (int i = 1; i < dt.Rows.Count; i++)
+            for (int i = 0; i < dt.Rows.Count; i++)
             {
                 string values = batch;
                 for (int j = 0; j < dt.Columns.Count; j++)
