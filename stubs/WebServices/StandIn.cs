@@ -474,8 +474,8 @@ namespace WebServiceStandIn
         /// </summary>
         object getAllAuditVoiceByUserID(Call c)
         {
-            return AllVoices(c["userID"]).Select(v => E("zalvetro_AuditVoiceModel", E("voiceID", (string)v.Attribute("id")), E("voiceName", (string)v.Attribute("name")),
-                    E("createUserID", c["userID"]), E("auditStatus", (string)v.Attribute("auditStatus") ?? "0"), E("auditUserID", 0)));
+            return AllVoices(c["userID"]).Select(v => E("zalvetro_AuditVoiceModel", E("voiceID", (string)v.Attribute("id")), E("remark", (string)v.Attribute("remark")),
+                    E("voiceName", (string)v.Attribute("name")), E("createWhen", (string)v.Attribute("createWhen")), E("createUserID", c["userID"]), E("auditStatus", (string)v.Attribute("auditStatus") ?? "0"), E("auditUserID", 0)));
         }
 
         /// <summary>
@@ -490,7 +490,8 @@ namespace WebServiceStandIn
         }
 
         /// <summary>
-        /// 上传语音: the audit passes (0) a voice whose file is a WAVE file, else rejects it (1).
+        /// 上传语音: the audit passes (0) a voice whose file is a WAVE file, else rejects it (1). Its
+        /// remark and the upload time are kept for the voice list.
         /// </summary>
         object addVoice(Call c)
         {
@@ -499,6 +500,7 @@ namespace WebServiceStandIn
             catch (FormatException) { file = new byte[0]; }
             bool wave = file.Length > 12 && Encoding.ASCII.GetString(file, 0, 4) == "RIFF" && Encoding.ASCII.GetString(file, 8, 4) == "WAVE";
             voices.Add(new XElement("voice", new XAttribute("id", "v" + (voices.Count + 1)), new XAttribute("name", c.All("voiceName").FirstOrDefault() ?? ""),
+                new XAttribute("remark", c.All("remark").FirstOrDefault() ?? ""), new XAttribute("createWhen", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")),
                 new XAttribute("user", c.All("createUserID").FirstOrDefault() ?? ""), new XAttribute("auditStatus", wave ? "0" : "1")));
             return true;
         }

@@ -163,9 +163,11 @@ namespace Zalvetro.Tests
             {
                 CallAudit audit = new CallAudit();
                 byte[] wave = Encoding.ASCII.GetBytes("RIFF\0\0\0\0WAVEfmt ");
-                Assert.True(audit.addVoice("sdfSF34V", new zalvetro_AuditVoiceModel { voiceName = "新品", voiceFiles = Convert.ToBase64String(wave), createUserID = 10001 }));
+                Assert.True(audit.addVoice("sdfSF34V", new zalvetro_AuditVoiceModel { voiceName = "新品", remark = "开业", voiceFiles = Convert.ToBase64String(wave), createUserID = 10001 }));
                 Assert.Equal(new[] { "欢迎语", "新品" }, audit.getCallVoice(10001).Rows.Cast<DataRow>().Select(r => r["voiceName"]));
-                Assert.Equal(new[] { "欢迎语:0", "新品:0" }, audit.getAllAuditVoiceByUserID(10001).Select(v => v.voiceName + ":" + v.auditStatus));
+                zalvetro_AuditVoiceModel[] list = audit.getAllAuditVoiceByUserID(10001);
+                Assert.Equal(new[] { "欢迎语::0", "新品:开业:0" }, list.Select(v => v.voiceName + ":" + v.remark + ":" + v.auditStatus));
+                Assert.NotEmpty(list[1].createWhen);
                 DataRow caller = Assert.Single(audit.getCallNumber(10001).Rows.Cast<DataRow>());
 
                 Assert.Equal(1, audit.addCallTask("100012024-03-01", 10001, "1", caller["callID"].ToString(), new[] { "13800000001", "12" }, "", "", "1", "", 0.3, 0));

@@ -502,18 +502,34 @@ namespace EvroVan
         /// <summary>
         /// SelectionChanged bubbles from the ListBox to the TabControl, so without Handled each
         /// selection would re-run tabControl1_SelectionChanged, including the selection set inside
-        /// it.
+        /// it. The plan picked in the list is shown in border1.
         /// </summary>
         private void list_EmailNoRun_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             //防止滚动条滚动
             e.Handled = true;
+            if (list_EmailNoRun != null && list_EmailNoRun.SelectedItem != null)
+            {
+                ListBoxItem itemRun = (ListBoxItem)list_EmailNoRun.SelectedItem;
+                SMSRecordModel plun = (SMSRecordModel)itemRun.Content;
+                border1.Child = new EmailSend(plun.ToString());
+            }
+            else
+                border1.Child = new EmailSend(string.Empty);
         }
 
         private void list_EmailHaveRun_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             //防止滚动条滚动
             e.Handled = true;
+            if (list_EmailHaveRun != null && list_EmailHaveRun.SelectedItem != null)
+            {
+                ListBoxItem itemRun = (ListBoxItem)list_EmailHaveRun.SelectedItem;
+                SMSRecordModel plun = (SMSRecordModel)itemRun.Content;
+                border1.Child = new EmailReport(plun.ToString());
+            }
+            else
+                border1.Child = new EmailReport(string.Empty);
         }
     }
 }

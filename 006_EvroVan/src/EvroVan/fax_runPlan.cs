@@ -387,14 +387,30 @@ namespace EvroVan
 
         private void listNoRun_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // Only stops bubbling to the TabControl. Picking a fax plan in this list does not
-            // change borderFax; the panel changes only when tabs switch.
+            // Stops bubbling to the TabControl, and shows the fax plan picked in this list in
+            // borderFax, as the phone screen does.
             e.Handled = true; //故意的,
+            if (listNoRun != null && listNoRun.SelectedItem != null)
+            {
+                ListBoxItem li = (ListBoxItem)listNoRun.SelectedItem;
+                SMSRecordModel srm = (SMSRecordModel)li.Content;
+                borderFax.Child = new Fax_Send(srm.ToString());
+            }
+            else
+                borderFax.Child = new Fax_Send("");
         }
 
         private void listHaveRun_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             e.Handled = true; //故意的,
+            if (listHaveRun != null && listHaveRun.SelectedItem != null)
+            {
+                ListBoxItem li = (ListBoxItem)listHaveRun.SelectedItem;
+                SMSRecordModel srm = (SMSRecordModel)li.Content;
+                borderFax.Child = new Fax_Report(srm.ToString());
+            }
+            else
+                borderFax.Child = new Fax_Report("");
         }
     }
 }

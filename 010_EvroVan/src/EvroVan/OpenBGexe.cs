@@ -14,7 +14,7 @@ namespace EvroVan
         private static BGHost host = null;
 
         /// <summary>
-        /// 返回装着搜索程序窗口的控件。程序已在运行时沿用它；它还没有窗口时返回 null（调用方再取一次）
+        /// 返回装着搜索程序窗口的控件。程序已在运行时沿用它；10 秒内还没有窗口时返回 null（调用方再取一次）
         /// </summary>
         public static UIElement GetBG()
         {
@@ -28,8 +28,15 @@ namespace EvroVan
             }
             if (host == null)
             {
+                //WPF 程序第一次空闲时主窗口可能还没建好：在同样的 10 秒内刷新重取，直到有窗口
+                Stopwatch wait = Stopwatch.StartNew();
                 process.WaitForInputIdle(10000);
                 process.Refresh();
+                while (process.MainWindowHandle == IntPtr.Zero && wait.ElapsedMilliseconds < 10000)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    process.Refresh();
+                }
                 if (process.MainWindowHandle == IntPtr.Zero)
                 {
                     return null;
