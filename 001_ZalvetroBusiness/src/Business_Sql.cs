@@ -25,13 +25,13 @@ namespace Zalvetro.Business
 
              public static string BG_DBStr
          {
-             // The getter always returns the string built from the application folder.
-             get { return dbacess_connection; }
+             // Returns the string a caller set, else the one built from the application folder.
+             get { return _bg_DBStr ?? dbacess_connection; }
              set { _bg_DBStr = value; }
          }
          public static string DG_DBStr
          {
-             get { return dgacess_connection; }
+             get { return _dg_DBStr ?? dgacess_connection; }
              set { _dg_DBStr = value; }
          }
      }

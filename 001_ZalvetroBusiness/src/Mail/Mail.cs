@@ -101,8 +101,8 @@ namespace Zalvetro.Business.Mail
             //联系人导入 
             bool tf = this.GroupInsertContact(templateName, toMailAddress);//批量
 
-            // GroupInsertContact empties toMailAddress while batching. It reports true when any
-            // batch succeeded, so a partly failed import still goes on to the send.
+            // GroupInsertContact empties toMailAddress while batching. It reports true only when
+            // every batch was imported, so a partly failed import is not sent.
             if (!tf)
             {
                 throw new Exception("添加联系人异常");
@@ -142,10 +142,10 @@ namespace Zalvetro.Business.Mail
         public MailReport[] QuerySendMailReport(DateTime statTime,DateTime endTime)
         {
 
-            // Both name filters are empty strings, and endTime is passed as given, without the
-            // extra day the two template and group report methods add.
+            // Both name filters are empty strings. As in the template and group report methods,
+            // one day is added to endTime so that a date-only end is inclusive.
             cn.com.easeye.app.MailSumReportReturnDTO mailSumReport =
-                this._mailService.GetMailSumReport(this._easeyeUserAccountDTO, string.Empty, string.Empty, statTime,endTime);
+                this._mailService.GetMailSumReport(this._easeyeUserAccountDTO, string.Empty, string.Empty, statTime,endTime.AddDays(1));
             // Codes up to and including 300 count as success here. An error, a null list and an
             // empty list all return null.
             if (mailSumReport.ErrorCode <= 300)
@@ -451,6 +451,7 @@ namespace Zalvetro.Business.Mail
             int times = 0;
             int index = 0;
             bool success = false;
+            bool rejected = false;
 
             Zalvetro.Business.cn.com.easeye.app.EaseyeMessageReceiveDTO[] emrDTOs 
                   = new cn.com.easeye.app.EaseyeMessageReceiveDTO[200];
@@ -463,7 +464,7 @@ namespace Zalvetro.Business.Mail
                 index++;
                 toMailAddress.RemoveAt(0);
                 // When a batch fills it is sent and a fresh array is started. A result of 400 or
-                // more neither stops the loop nor resets success.
+                // more does not stop the loop but marks the import as rejected.
                 if (index == 200)
                 {
 
@@ -472,6 +473,10 @@ namespace Zalvetro.Business.Mail
                     if (returnDTOMSG.ErrorCode < 400)
                     {
                         success = true;
+                    }
+                    else
+                    {
+                        rejected = true;
                     }
                     index = 0;
                     emrDTOs = new cn.com.easeye.app.EaseyeMessageReceiveDTO[200];
@@ -492,10 +497,15 @@ namespace Zalvetro.Business.Mail
                 success = true;
                 times++;
             }
+            else if (index > 0)
+            {
+                rejected = true;
+            }
 
 
-            // True if any single import returned below 400, not only when every import did.
-            return success;
+            // True only when every import that held addresses returned below 400; the empty
+            // remainder after full batches may be refused.
+            return success && !rejected;
 
         }
 

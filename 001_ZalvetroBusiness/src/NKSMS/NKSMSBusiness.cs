@@ -56,16 +56,23 @@ namespace Zalvetro.Business.NKSMS
                 return null;
             }
              
-             newStream.Write(buf, 0, buf.Length);  
-             newStream.Close();
+             try
+             {
+                 newStream.Write(buf, 0, buf.Length);  
+             }
+             finally
+             {
+                 newStream.Close();
+             }
              string returnString=string.Empty;
              //发送成功，接收发送返回的值  
              try
              {
-                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                 StreamReader stream = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
-                 returnString = stream.ReadToEnd();
-                 stream.Close();
+                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                 using (StreamReader stream = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                 {
+                     returnString = stream.ReadToEnd();
+                 }
              }
              catch (Exception ex)
              {
