@@ -261,7 +261,7 @@ namespace Common
         public static bool CheckFax(string faxNumber)
         {
             faxNumber = faxNumber.Replace(" ", "");
-            if (IsNumber(faxNumber))
+            if (IsNumber(faxNumber) && faxNumber[0] != '-')
             {
                 if (faxNumber.Length >= 6 && faxNumber.Length <= 14)
                 {
@@ -276,16 +276,16 @@ namespace Common
                 {
                     if (faxNumber[i] == '-' && i != 0 && i != faxNumber.Length - 1)
                     {
-                        flag = 1;
+                        flag++;
                     }
                     else
                     {
                         str += faxNumber[i];
                     }
                 }
-                if (IsNumber(str))
+                if (IsNumber(str) && faxNumber[0] != '-')
                 {
-                    if (flag == 0)
+                    if (flag != 1)
                     {
                         return false;
                     }
