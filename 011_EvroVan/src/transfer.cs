@@ -62,25 +62,39 @@ namespace EvroVan
 
 
 
-                if (File.Exists(filename2))
+                try
 
                 {
 
-                    File.Delete(filename3);
+                    if (File.Exists(filename2))
 
-                    File.Move(filename2, filename3);
+                    {
+
+                        File.Delete(filename3);
+
+                        File.Move(filename2, filename3);
+
+                    }
+
+
+
+                    if (File.Exists(filename4))
+
+                    {
+
+                        File.Delete(filename5);
+
+                        File.Move(filename4, filename5);
+
+                    }
 
                 }
 
-
-
-                if (File.Exists(filename4))
+                catch (Exception ex)
 
                 {
 
-                    File.Delete(filename5);
-
-                    File.Move(filename4, filename5);
+                    MessageBox.Show(ex.Message);//替换失败（文件被占用）时照常启动Sales.exe，下次启动再替换
 
                 }
 
@@ -119,6 +133,8 @@ namespace EvroVan
             catch (Exception e)
 
             {
+
+                MessageBox.Show(e.Message);
 
             }
 
@@ -191,13 +207,13 @@ namespace EvroVan
 
 
 
-                FileStream fsSave = new FileStream(sPath, FileMode.Create, FileAccess.Write);
-
                 String Content = System.Text.Encoding.Default.GetString(by);
 
                 Content = Content.Substring(0, Content.IndexOf("</AutoUpdater>") + 14);
 
                 byte[] buffer = System.Text.Encoding.Default.GetBytes(Content);
+
+                FileStream fsSave = new FileStream(sPath, FileMode.Create, FileAccess.Write);
 
                 fsSave.Write(buffer, 0, buffer.Length);
 
