@@ -733,7 +733,8 @@ namespace EvroVan
                 }
             }
 
-            if (dic.Count < 10)
+            // One client is sent alone; a plan sends only with at least 10 mobiles.
+            if (dic.Count != 1 && dic.Count < 10)
             {
                 MessageBox.Show("人数少于10个不能发送短信");
                 return;
@@ -1184,13 +1185,14 @@ namespace EvroVan
             MessageBoxResult result = MessageBox.Show("确认要删除信息吗?", "确认", MessageBoxButton.OKCancel);
             if (result == MessageBoxResult.OK)
             {
+                bool deleted = true;
                 for (int i = 0; i < indexs.Count; i++)
                 {
                     Client_crm_ItemInfo ci = (Client_crm_ItemInfo)data_client.Items[indexs[i]];
                     leveID = ci.Level_Id;
-                    dgDataBase.DeleteTable("CLIENT_INFOMATION", string.Format("id = {0}", ci.Client_ID));
+                    deleted &= dgDataBase.DeleteTable("CLIENT_INFOMATION", string.Format("id = {0}", ci.Client_ID));
                 }
-                MessageBox.Show("删除成功");
+                MessageBox.Show(deleted ? "删除成功" : "删除失败");
                 _clientInfo.Rows.Clear();
                 QueryClientInfo(leveID);
             }

@@ -22,7 +22,10 @@ namespace EvroVan
         /// this control replaces it.
         /// </summary>
         private static DataBase dgDataBase;
-        private BackgroundWorker worker;
+        /// <summary>
+        /// Static like the data it reads, so no instance starts an upload while one runs.
+        /// </summary>
+        private static BackgroundWorker worker;
         /// <summary>
         /// 客户级别ID
         /// </summary>
@@ -217,6 +220,7 @@ namespace EvroVan
                 colSB.Append(",From_id,Level_Id,Create_date,User_Sex");
             }
             var worker = sender as BackgroundWorker;
+            int failed = 0;
             for (int i = 0; i < dataTB.Rows.Count; i++) //每行
             {
                 rowSB.Clear();
@@ -261,11 +265,15 @@ namespace EvroVan
                     rowSB.AppendFormat(",'{0}'", "未知");
                 }
                 Console.WriteLine("列名：{0}+列值：{1}", colSB.ToString(), rowSB.ToString());
-                // A false result is only left unlogged; the row still counts toward progress and
-                // the loop continues.
+                // A failed row is counted for the final message; it still counts toward progress
+                // and the loop continues.
                 if (dgDataBase.Insert_Table("CLIENT_INFOMATION", colSB.ToString(), rowSB.ToString()))
                 {
                     Console.WriteLine("成功");
+                }
+                else
+                {
+                    failed++;
                 }
                 // The count is 1-based, so the last report equals the row count. Cancellation is
                 // checked only after a row's insert, and rows already inserted stay.
@@ -275,6 +283,10 @@ namespace EvroVan
                     e.Cancel = true;
                     return "";
                 }
+            }
+            if (failed > 0)
+            {
+                return string.Format("有{0}条客户数据存储失败，其余已存储到客户管理。", failed);
             }
             return "客户数据已存储到客户管理，您可以继续上传客户。";
         }
@@ -304,6 +316,11 @@ namespace EvroVan
         private static List<string> biaotou = new List<string>();
         private void btn_updateData_Click(object sender, RoutedEventArgs e)
         {
+            if (worker != null && worker.IsBusy)
+            {
+                MessageBox.Show("客户数据正在上传，请等上传完成后再上传", "提示", MessageBoxButton.OK, MessageBoxImage.Information);
+                return;
+            }
             var dialog = new OpenFileDialog();
             dialog.Filter = "Excel文件|*.xls";
             bool? result = dialog.ShowDialog();
