@@ -79,7 +79,7 @@ namespace EvroVan
                         // Only the first group report is read.
                         int pageID = mailGroupReport[0].SentMailListId;
                         //获取点击的次数
-                        mail_Click = mailGroupReport[0].MailClicked.Value;
+                        mail_Click = mailGroupReport[0].MailClicked ?? 0;
                         // Detail pages hold 20 rows and are numbered from 1, so 45 clicks give 3
                         // pages.
                         int pagecount = 20;

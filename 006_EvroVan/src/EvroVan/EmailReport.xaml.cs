@@ -66,12 +66,21 @@ namespace EvroVan
             // The three steps must stay in this order. MailReport sets mailListID and the counts
             // that GetURLClick and Insert_Client use to size their page loops, so running them
             // earlier would query with zeros. The worker only fills fields and never touches
-            // controls; CheckIfEnd copies the results on the UI thread.
+            // controls; CheckIfEnd copies the results on the UI thread, and the message of a
+            // failure that ends the worker.
+            this.reportError = string.Empty;
             this.th1 = new Thread(() =>
             {
-                this.MailReport();
-                this.GetURLClick();
-                this.Insert_Client();
+                try
+                {
+                    this.MailReport();
+                    this.GetURLClick();
+                    this.Insert_Client();
+                }
+                catch (Exception ex)
+                {
+                    this.reportError = ex.Message;
+                }
             });
             this.th1.IsBackground = true;
             this.th1.Start();
@@ -114,7 +123,8 @@ namespace EvroVan
         }
 
         /// <summary>
-        /// Collects the email of every record on pages 1..total. A null page adds nothing.
+        /// Collects the email of every record on pages 1..total, each email once. A null page adds
+        /// nothing.
         /// </summary>
         public List<string> CheckDetail(int total, int size, SentFlag sentflag)
         {
@@ -140,7 +150,10 @@ namespace EvroVan
                         if (panduan == 0)
                         {
                             ListEmail.Add(tempDetailModel.Email);
+                            dic.Add(tempDetailModel.Email, 1);
                         }
+                        // Reset for each record, so every email is matched on its own.
+                        panduan = 0;
                     }
                 }
             }
@@ -157,6 +170,7 @@ namespace EvroVan
                 this.txtb_Sucess.Text = this.txtbHaveSuccess;
                 this.txtb_Open.Text = this.txtbHaveOpen;
                 this.txtb_Click.Text = this.txtbHaveClick;
+                this.txtb_ShowReportError.Text = this.reportError;
                 this.dg_DetailAssist.ItemsSource = this.listReport;
                 this.dg_EmailInformation.ItemsSource = this.listURL;
                 this.dispatcherTimer.Stop();
@@ -165,8 +179,8 @@ namespace EvroVan
 
         private void MailReport()
         {
-            // String concatenation: a plan ID of 7 and a user ID of "12" give group "712".
-            string groupName = this.planRunBusiness.GetPlanID(this.plan_Name) + this.userID;
+            // The name EmailSend gave: a plan ID of 7 and a user ID of "12" give group "7_12".
+            string groupName = this.planRunBusiness.GetPlanID(this.plan_Name) + "_" + this.userID;
             DateTime startTime = Convert.ToDateTime(this.emailRunBusiness.GetSentTime(this.plan_Name));
             // The end is one day past now, so sends made today still fall inside the window.
             DateTime endTime = DateTime.Now.AddDays(1.0);
@@ -200,16 +214,16 @@ namespace EvroVan
             double transmitRate = 0.0;
             // Multiplying by 1.0 makes each division a double, so Sent = 0 throws nothing and
             // gives NaN. For Success 1 of Sent 3: 33.333... becomes "33.33%". MailClicked and
-            // Transmit are nullable, and .Value throws when either has no value.
+            // Transmit are nullable; one with no value counts as 0.
             try
             {
                 successRate = report.Success * 1.0 / report.Sent * 100.0;
                 openRate = report.Open * 1.0 / report.Sent * 100.0;
                 openPersonRate = report.Open * 1.0 / report.Sent * 100.0;
-                clickRate = report.MailClicked.Value * 1.0 / report.Sent * 100.0;
+                clickRate = (report.MailClicked ?? 0) * 1.0 / report.Sent * 100.0;
                 bounceRate = report.Bounce * 1.0 / report.Sent * 100.0;
                 bounceFalseRate = report.BounceFalse * 1.0 / report.Sent * 100.0;
-                transmitRate = report.Transmit.Value * 1.0 / report.Sent * 100.0;
+                transmitRate = (report.Transmit ?? 0) * 1.0 / report.Sent * 100.0;
             }
             catch (Exception ex)
             {
@@ -250,13 +264,13 @@ namespace EvroVan
             this.txtbHaveClick = report.MailClicked.ToString();
             // This ID keys every detail query made later from this screen.
             this.mailListID = report.SentMailListId;
-            this.mail_Click = report.MailClicked.Value;
+            this.mail_Click = report.MailClicked ?? 0;
             this.mail_sent = report.Sent;
             this.mail_sentSucess = report.Success;
             this.mail_Open = report.Open;
             this.mail_bounce = report.Bounce;
             this.mail_bounceFalse = report.BounceFalse;
-            this.mail_transmit = report.Transmit.Value;
+            this.mail_transmit = report.Transmit ?? 0;
         }
 
         /// <summary>
@@ -559,6 +573,7 @@ namespace EvroVan
         private PlanRunBusiness planRunBusiness = new PlanRunBusiness();
         private DispatcherTimer dispatcherTimer = new DispatcherTimer();
         private Thread th1 = null;
+        private string reportError = string.Empty;
         private MailBusiness mailBusiness = new MailBusiness();
         /// <summary>
         /// Row labels. Their positions are tied to the amounts and percents arrays and to the

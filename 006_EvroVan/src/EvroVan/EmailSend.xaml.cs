@@ -136,18 +136,18 @@ namespace EvroVan
                     {
                         content = streamReader.ReadToEnd();
                     }
-                    // Keeps the text from "<body" through the end of "</body>". For
+                    // Keeps the text from "<body" through the end of "</body>", in any case. For
                     // "<html><body>x</body></html>", the start is 6 and the end tag is at 13, so
-                    // the length is 13 - 6 + 7 = 14, giving "<body>x</body>". Both tags must
-                    // appear in this exact case. A missing "<body" makes the start -1 and
-                    // Substring throws.
-                    string body = content.Substring(content.IndexOf("<body"), content.IndexOf("</body>") - content.IndexOf("<body") + "</body>".Length);
+                    // the length is 13 - 6 + 7 = 14, giving "<body>x</body>". A file without
+                    // both tags (an HTML fragment) is sent whole.
+                    int bodyStart = content.IndexOf("<body", StringComparison.OrdinalIgnoreCase), bodyEnd = content.IndexOf("</body>", StringComparison.OrdinalIgnoreCase);
+                    string body = bodyStart < 0 || bodyEnd < bodyStart ? content : content.Substring(bodyStart, bodyEnd - bodyStart + "</body>".Length);
                     DateTime sentTime = DateTime.Now;
 
-                    // The template and the group share one name: the plan ID followed by the user
-                    // ID. For example, plan 12 and user 7 give "127".
-                    string templateName = this.planRunBusiness.GetPlanID(this.plan_Name) + this.userID;
-                    string groupName = this.planRunBusiness.GetPlanID(this.plan_Name) + this.userID;
+                    // The template and the group share one name: the plan ID, "_" and the user
+                    // ID. For example, plan 12 and user 7 give "12_7", and plan 1 and user 27 "1_27".
+                    string templateName = this.planRunBusiness.GetPlanID(this.plan_Name) + "_" + this.userID;
+                    string groupName = this.planRunBusiness.GetPlanID(this.plan_Name) + "_" + this.userID;
                     string emailName = this.txt_EmailName.Text;
                     string emailTheme = this.txt_EmailTheme.Text;
                     string address = this.txtbSendBox.Text;
@@ -169,6 +169,8 @@ namespace EvroVan
                         th.IsBackground = true;
                         th.Start();
                         this.txtb_ShowErrorMessage.Text = "操作已提交!请您稍后，会有提示发送完成后再做操作。";
+                        // Attached once however often send is clicked, so one tick swaps the host once.
+                        this.dispatcherTimer.Tick -= new EventHandler(CheckMailSend);
                         this.dispatcherTimer.Tick += new EventHandler(CheckMailSend);
                         // Polls the worker once a second on the UI thread.
                         this.dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 1);

@@ -51,9 +51,10 @@ namespace ZalroVia
                     }
                     //标题
                     string emailTheme = this.txt_EmailTheme.Text;//文本框
-                    // Keeps only the body element from the HTML file; a file without both tags
-                    // makes IndexOf return -1 and Substring throw.
-                    string emailContent = fileContent.Substring(fileContent.IndexOf("<body"), fileContent.IndexOf("</body>") - fileContent.IndexOf("<body") + "</body>".Length);
+                    // Keeps only the body element (tags in any case) from the HTML file; a file
+                    // without both tags (an HTML fragment) is sent whole.
+                    int bodyStart = fileContent.IndexOf("<body", StringComparison.OrdinalIgnoreCase), bodyEnd = fileContent.IndexOf("</body>", StringComparison.OrdinalIgnoreCase);
+                    string emailContent = bodyStart < 0 || bodyEnd < bodyStart ? fileContent : fileContent.Substring(bodyStart, bodyEnd - bodyStart + "</body>".Length);
                     //获得UserID
                     string user_SingID = gtu.GetUserID();
                     //查找是否体验用户
@@ -172,7 +173,8 @@ namespace ZalroVia
                     //标题
                     string emailTheme = this.txt_EmailTheme.Text;//文本框
                     // Same body extraction as the other send handler; both must change together.
-                    string emailContent = fileContent.Substring(fileContent.IndexOf("<body"), fileContent.IndexOf("</body>") - fileContent.IndexOf("<body") + "</body>".Length);
+                    int bodyStart = fileContent.IndexOf("<body", StringComparison.OrdinalIgnoreCase), bodyEnd = fileContent.IndexOf("</body>", StringComparison.OrdinalIgnoreCase);
+                    string emailContent = bodyStart < 0 || bodyEnd < bodyStart ? fileContent : fileContent.Substring(bodyStart, bodyEnd - bodyStart + "</body>".Length);
                     //获得UserID
                     string user_SingID = gtu.GetUserID();
                     //查找是否体验用户
