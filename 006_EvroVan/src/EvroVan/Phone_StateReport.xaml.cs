@@ -208,12 +208,13 @@ namespace EvroVan
 
                     pr.Callingnumber = report.Rows[i]["callingnumber"].ToString();
                     pr.Result = report.Rows[i]["result"].ToString();
-                    double billingfee = Convert.ToDouble(report.Rows[i]["billingfee"].ToString());
+                    double billingfee;
+                    double.TryParse(report.Rows[i]["billingfee"].ToString(), out billingfee);
                     if (billingfee > 0)
                     {
                         // A positive fee is shown at two thirds of the stored value, e.g. 0.90
-                        // shows as "0.60"; zero or negative fees are left as they are. A
-                        // non-numeric fee throws inside the worker thread.
+                        // shows as "0.60"; zero or negative fees are left as they are. An empty
+                        // or non-numeric fee, as for an unanswered call, counts as 0.
                         billingfee = billingfee / 3 * 2;
                     }
                     pr.Billingfee = billingfee.ToString("f2");
@@ -325,11 +326,10 @@ namespace EvroVan
                     DataTable status = ca.getStatisticsByBatchNo("YOUR_CALL_AUDIT_STATISTICS_KEY", banthNo);
 
                     //判断是否有查询到是数据
-                    if (status != null && status.Rows.Count > 0)
+                    if (status != null && status.Rows.Count > 4)
                     {
-                        // Expects at least five statistics rows in a fixed order; row 3 is passed
-                        // but has no placeholder, so it is not shown, and fewer rows throw inside
-                        // the thread.
+                        // Expects five statistics rows in a fixed order; row 3 is passed but has
+                        // no placeholder, so it is not shown. Fewer rows leave detail as it was.
                         detail = string.Format("总数【{0}】  外呼中【{1}】  已反馈【{2}】  总花费【{4}】", status.Rows[0]["cc"], status.Rows[1]["cc"], status.Rows[2]["cc"], status.Rows[3]["cc"], status.Rows[4]["cc"]);
                     }
                 });
@@ -347,8 +347,8 @@ namespace EvroVan
             if (!crmth.IsAlive)
             {
                 dicrm.Stop();
-                // If no statistics were found, detail keeps the text from the previous refresh, or
-                // stays empty.
+                // If fewer than five statistics rows were found, detail keeps the text from the
+                // previous refresh, or stays empty.
                 txtb_SMS_State.Text = detail;
             }
         }

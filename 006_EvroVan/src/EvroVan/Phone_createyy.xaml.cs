@@ -130,7 +130,7 @@ namespace EvroVan
                 }
                 txt_file.Text = openDlg.FileName;
                 #region 获取语音文件
-                FileStream fileLogo = new FileStream(txt_file.Text, FileMode.Open);
+                FileStream fileLogo = new FileStream(txt_file.Text, FileMode.Open, FileAccess.Read);
                 BufferedStream streamBuffer = new BufferedStream(fileLogo);
 
                 // Integer division truncates, so a file of 3.9 MB passes and only files of 4 MB or
@@ -160,7 +160,7 @@ namespace EvroVan
                     streamBuffer.Close();
                     #endregion
                 }
-                catch (Exception) { fileLogo.Close(); streamBuffer.Close(); }
+                catch (Exception) { txt_file.Text = ""; voiceFile64 = ""; MessageBox.Show("读取语音文件失败"); fileLogo.Close(); streamBuffer.Close(); }
                 #endregion
             }
         }

@@ -58,6 +58,7 @@ namespace EvroVan
         /// </summary>
         DataTable wxData = new DataTable();
         //用于取到提交至修改数据时的修改后的结果
+        // A failed voice or caller-number load leaves its network message here for boda_Click.
         string msg = "";
         //获取用户操作
         Get_This_User thisUser = new Get_This_User();
@@ -108,7 +109,7 @@ namespace EvroVan
                 }
                 catch (Exception ex)
                 {
-
+                    msg = "不好意思!当前网络出现异常,语音获取失败,请稍后再试!";
                 }//执行结束
             });
             //设置后台线程
@@ -141,7 +142,7 @@ namespace EvroVan
                 }
                 catch (Exception ex)
                 {
-
+                    msg = "不好意思!当前网络出现异常,外显号码获取失败,请稍后再试!";
                 }//执行结束
             });
             //设置后台线程
@@ -165,7 +166,7 @@ namespace EvroVan
             // Runs once a second on the UI thread. yyData is only read after the loader thread has
             // ended, so the table is never read while the background thread is still assigning it.
             // If the service call failed, yyData stays the empty table created with the field, and
-            // the list simply stays empty.
+            // the list stays empty; boda_Click then shows the failure kept in msg.
             if (!yyThread.IsAlive)
             {
                 //检查语音数据
@@ -197,7 +198,8 @@ namespace EvroVan
         public void CheckSendEndRw(object sender, EventArgs e)
         {
             // Polls once a second until the submit thread ends. While it runs, the button caption
-            // is set to the busy text. boda_Click reads that caption to refuse a second submit.
+            // keeps the busy text that boda_Click set. boda_Click reads that caption to refuse a
+            // second submit.
             if (!rwThread.IsAlive)
             {//创建任务执行完毕
                 if (resultSum)
@@ -252,8 +254,8 @@ namespace EvroVan
         /// <param name="e"></param>
         public void CheckSendEndWx(object sender, EventArgs e)
         {
-            // Same polling as the voice list. A failed or empty load leaves wxhm with no items,
-            // and boda_Click then stops at the caller-number check.
+            // Same polling as the voice list. A failed or empty load leaves wxhm with no items;
+            // boda_Click then shows a failure kept in msg, or stops at the caller-number check.
             if (!wxThread.IsAlive)
             {
                 //检查外显数据
@@ -359,11 +361,16 @@ namespace EvroVan
             }
             else
             {
-                // The button caption doubles as the busy flag. CheckSendEndRw sets it while the
-                // submit thread is alive and restores it when that thread ends.
+                // The button caption doubles as the busy flag. It is set when a submit starts, and
+                // CheckSendEndRw restores it when the submit thread ends.
                 if (lab_bd.Content.ToString() == "拨打任务创建中")
                 {
                     MessageBox.Show("正在提交中请稍后...");
+                    return;
+                }
+                if (msg != "")
+                {
+                    MessageBox.Show(msg);
                     return;
                 }
                 // When nothing is selected, SelectionBoxItem yields an empty string, so this check
@@ -469,6 +476,7 @@ namespace EvroVan
                     MessageBoxResult m = MessageBox.Show("确定要拨打电话吗？如果您需要客服请开启转接客服功能，并检查客服号码是否符合规范。", "拨打电话", MessageBoxButton.OKCancel, MessageBoxImage.Asterisk);
                     if (m == MessageBoxResult.OK)
                     {
+                        lab_bd.Content = "拨打任务创建中";
                         // The web call runs off the UI thread. The values it needs are captured
                         // before it starts, so the thread never reads the controls.
                         rwThread = new Thread(delegate()

@@ -323,6 +323,12 @@ namespace EvroVan
                                 //判断分钟只有1位时，变为两位
                                 if (txt_Minutes.Text.Trim().Length == 1)
                                     txt_Minutes.Text = "0" + txt_Minutes.Text.Trim();
+                                // Each field's check clears the shared message box, so an error
+                                // of an earlier field may be gone; all three are checked again.
+                                datePicker_Day_SelectedDateChanged(null, null);
+                                if (txtbShow.Text == "") txt_Hour_TextChanged(null, null);
+                                if (txtbShow.Text == "") txt_Minutes_TextChanged(null, null);
+                                if (txtbShow.Text != "") return;
 
                                 //检查计划是否执行
                                 if (!smsRun.CheckPlanExcute(PlanName))

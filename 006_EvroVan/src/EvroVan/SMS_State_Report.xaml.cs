@@ -93,10 +93,9 @@ namespace EvroVan
 
                     #region 查看号码归属
 
-                    // Empty numbers skip the carrier lookup and keep NumberBelong null. A
-                    // non-empty number shorter than three characters makes Substring(0, 3) throw
-                    // on the worker thread.
-                    if (sms_column_State.Mobile_Number != null && sms_column_State.Mobile_Number != "")
+                    // Numbers shorter than three characters, empty ones included, skip the carrier
+                    // lookup and keep NumberBelong null.
+                    if (sms_column_State.Mobile_Number != null && sms_column_State.Mobile_Number.Length >= 3)
                     {
                         // The carrier is found from the first three digits only, with the lists
                         // checked in order mobile, unicom, telecom; a prefix that is in none of

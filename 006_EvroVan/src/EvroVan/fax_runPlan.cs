@@ -205,9 +205,9 @@ namespace EvroVan
             {
                 ListBoxItem li = new ListBoxItem();
                 SMSRecordModel srm = new SMSRecordModel() { ListItem = planNo.Rows[i][planNo.Columns[0].ToString()].ToString() };
-                if (srm.ToString() == PName)
+                // Only the list of the tab that the constructor opens gives the index.
+                if (srm.ToString() == PName && !IRun)
                 {
-                    // If the name is found in both tables, the have-run index overwrites this one.
                     gs = i;
                 }
                 li.ToolTip = srm;
@@ -224,7 +224,7 @@ namespace EvroVan
             {
                 ListBoxItem li = new ListBoxItem();
                 SMSRecordModel srm = new SMSRecordModel() { ListItem = planYes.Rows[i][planYes.Columns[0].ToString()].ToString() };
-                if (srm.ToString() == PName)
+                if (srm.ToString() == PName && IRun)
                 {
                     gs = i;
                 }

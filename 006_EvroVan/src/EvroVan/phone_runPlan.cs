@@ -94,10 +94,9 @@ namespace EvroVan
                 // Only the first column of each row is used; its text becomes the plan name shown
                 // and passed to the send or report panel.
                 PhoneRecordModel srm = new PhoneRecordModel() { ListItem = tableNo.Rows[i][tableNo.Columns[0].ToString()].ToString() };
-                // gs ends up as the row index of the last match across both tables, so if the same
-                // name is in both lists the have-run index wins. It stays 0 when nothing matches,
-                // which selects the first item.
-                if (srm.ToString() == PName)
+                // gs is the row index of the match in the list of the tab that the constructor
+                // opens. It stays 0 when nothing matches, which selects the first item.
+                if (srm.ToString() == PName && !IRun)
                 {
                     gs = i;
                 }
@@ -123,7 +122,7 @@ namespace EvroVan
                 {
                     ListBoxItem li = new ListBoxItem();
                     PhoneRecordModel srm = new PhoneRecordModel() { ListItem = tableHave.Rows[i][tableHave.Columns[0].ToString()].ToString() };
-                    if (srm.ToString() == PName)
+                    if (srm.ToString() == PName && IRun)
                     {
                         gs = i;
                     }
@@ -179,11 +178,11 @@ namespace EvroVan
                             }
                         }
 
-                        // If the list is empty SelectedItem is null and the cast reads a null
-                        // Content; the exception is swallowed by the empty catch below and no
-                        // panel is shown.
+                        // If the list is empty SelectedItem is null, and the blank send panel is
+                        // shown as on a later tab change.
                         list_NoRun.SelectedIndex = gj;
                         ListBoxItem li = (ListBoxItem)list_NoRun.SelectedItem;
+                        if (li == null) { borderPhone.Child = new Phone_send(""); return; }
                         PhoneRecordModel srm = (PhoneRecordModel)li.Content;
                         borderPhone.Child = new Phone_send(srm.ToString());
                     }
@@ -213,6 +212,7 @@ namespace EvroVan
                         }
                         list_HaveRun.SelectedIndex = gj;
                         ListBoxItem li = (ListBoxItem)list_HaveRun.SelectedItem;
+                        if (li == null) { borderPhone.Child = new Phone_StateReport(""); return; }
                         PhoneRecordModel srm = (PhoneRecordModel)li.Content;
                         // The have-run tab shows the status report instead of the send panel.
                         borderPhone.Child = new Phone_StateReport(srm.ToString());
@@ -258,8 +258,9 @@ namespace EvroVan
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("计划加载失败:" + ex.Message);
             }
         }
 
