@@ -24,7 +24,7 @@ namespace EvroVan
 
             string imageNew = uri + "dm直邮流程.png";
 
-            Image image1 = new Image();
+            Image image1 = imageold;
             image1.Width = 786;
             image1.Height = 430;
             image1.Source = new BitmapImage(new Uri(imageNew));

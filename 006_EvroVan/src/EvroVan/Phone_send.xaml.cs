@@ -234,8 +234,10 @@ namespace EvroVan
                 else
                 {
                     // This branch is reached when SubmitPhone returned false or threw. The catch
-                    // in the submit thread also sets resultSum to false.
-                    MessageBox.Show("创建电话任务失败！");
+                    // in the submit thread also sets resultSum to false and leaves its network
+                    // message in msg.
+                    MessageBox.Show(msg == "" ? "创建电话任务失败！" : msg);
+                    msg = "";
                     //恢复按钮
                     lab_bd.Content = "马上开始拨打电话";
                 }
@@ -489,7 +491,9 @@ namespace EvroVan
                             {
                                 //设置为失败
                                 resultSum = false;
-                                MessageBox.Show("不好意思!当前网络出现异常请稍后再试!");
+                                // Shown by CheckSendEndRw on the UI thread, in place of its own
+                                // failure message.
+                                msg = "不好意思!当前网络出现异常请稍后再试!";
                                 //恢复按钮
                                 this.Dispatcher.BeginInvoke(new Action(huifu));
                             }//执行结束

@@ -277,6 +277,7 @@ namespace EvroVan
                                         // Polls once a second on the UI thread. CheckSendEnd stops
                                         // the timer and leaves this screen when the worker thread
                                         // ends.
+                                        dispatcherTimer.Tick -= new EventHandler(CheckSendEnd);
                                         dispatcherTimer.Tick += new EventHandler(CheckSendEnd);//Timer检查线程执行 Code 
                                         dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 1);//执行间隔时长 = 1秒，中间间隔1秒执行Timer.Tick事件;
                                         dispatcherTimer.Start();
@@ -357,6 +358,7 @@ namespace EvroVan
                                         th.Start();//启动线程
 
                                         txtb_done.Text = "操作已提交!请您稍后";
+                                        dispatcherTimer.Tick -= new EventHandler(CheckSendEnd);
                                         dispatcherTimer.Tick += new EventHandler(CheckSendEnd);//Timer检查线程执行 Code 
                                         dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 1);//执行间隔时长 = 1秒，中间间隔1秒执行Timer.Tick事件;
                                         dispatcherTimer.Start();

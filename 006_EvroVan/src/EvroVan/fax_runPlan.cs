@@ -112,8 +112,8 @@ namespace EvroVan
                         listNoRun.SelectedIndex = gj;
                         ListBoxItem li = (ListBoxItem)listNoRun.SelectedItem;
                         // Items are built as SMSRecordModel in ListLoad, so this cast matches
-                        // them. An empty list makes li null; the empty catch swallows the
-                        // exception.
+                        // them. An empty list makes li null, and the blank fax panel is shown.
+                        if (li == null) { borderFax.Child = new Fax_Send(""); return; }
                         SMSRecordModel srm = (SMSRecordModel)li.Content;
                         borderFax.Child = new Fax_Send(srm.ToString());
                     }
@@ -143,6 +143,7 @@ namespace EvroVan
                         }
                         listHaveRun.SelectedIndex = gj;
                         ListBoxItem li = (ListBoxItem)listHaveRun.SelectedItem;
+                        if (li == null) { borderFax.Child = new Fax_Report(""); return; }
                         SMSRecordModel srm = (SMSRecordModel)li.Content;
                         borderFax.Child = new Fax_Report(srm.ToString());
                     }
@@ -183,8 +184,9 @@ namespace EvroVan
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("计划加载失败:" + ex.Message);
             }
         }
 
