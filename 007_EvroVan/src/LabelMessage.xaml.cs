@@ -37,6 +37,7 @@ namespace EvroVan
         public void Roll()
         {
             getMessage();
+            dispatcherTimer.Tick -= new EventHandler(dispatcherTimer_Tick);
             dispatcherTimer.Tick += new EventHandler(dispatcherTimer_Tick);
             dispatcherTimer.Interval = new TimeSpan(50000L);
             dispatcherTimer.Start();
@@ -55,6 +56,11 @@ namespace EvroVan
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {  
             Roll();
+        }
+
+        private void UserControl_Unloaded(object sender, RoutedEventArgs e)
+        {
+            dispatcherTimer.Stop();
         }
 
         private void getMessage()

@@ -142,6 +142,7 @@ namespace EvroVan
                     }
                     else
                     {
+                        OpenOrClose(false);
                         type = 1;
                     }
                 }
