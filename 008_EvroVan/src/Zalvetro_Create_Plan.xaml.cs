@@ -293,6 +293,7 @@ namespace EvroVan
                 if (comboBoxRecordFrom.SelectedItem.ToString() == "来自上传")
                 {
                     market_flag = 0;
+                    FromType = 1;
                     if (comboBoxDetailRecord.SelectedItem != null)
                         goal_group = comboBoxDetailRecord.SelectedItem.ToString();
                     else
@@ -303,7 +304,8 @@ namespace EvroVan
                 }
                 else
                 {
-                    // Choosing search sets market_flag to 1; choosing upload sets it back to 0.
+                    // Choosing search sets market_flag to 1; choosing upload sets it back to 0 and
+                    // FromType back to 1.
                     market_flag = 1;
                     if (comboBoxDetailRecord.SelectedItem != null)
                         goal_group = comboBoxDetailRecord.SelectedItem.ToString();

@@ -103,9 +103,8 @@ namespace EvroVan
                 return;
             }
 
-            // The name is trimmed only for the empty and duplicate checks; plan_name below is
-            // saved untrimmed, so a name padded with spaces passes this check and is stored with
-            // its spaces.
+            // The name is trimmed for the empty and duplicate checks and is saved trimmed, as the
+            // check compared it.
             if (!dg.CheckSameColumnValue(this.marketTable, where_str, DataBase.marketPlanName, this.txt_plan_name.Text.Trim()))
             {
                 MessageBox.Show("存在相同的计划名称!", "消息提醒",
@@ -115,7 +114,7 @@ namespace EvroVan
 
             // Single quotes are doubled because the values go inside quoted SQL literals; "O'Neil"
             // becomes "O''Neil".
-            string plan_name = this.txt_plan_name.Text.Replace("'", "''");
+            string plan_name = this.txt_plan_name.Text.Trim().Replace("'", "''");
             string decript = this.txt_decript.Text.Trim().Replace("'", "''");
             string update_str;
             // Each branch sends null for a cleared DatePicker instead of a quoted empty string, so
