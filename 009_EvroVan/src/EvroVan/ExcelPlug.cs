@@ -75,12 +75,12 @@ namespace EvroVan
                             {
                                 if (cellValue.ToString().Contains("/"))
                                     cellValue = cellValue.ToString().Replace("/", "-");
-                                // Text already in y-m-d form is kept. Anything else is taken as a
-                                // day count added to 1900-01-01, so 31 gives 1900-02-01.
+                                // Text already in y-m-d form is kept. Anything else is read as the
+                                // numeric cell's date, as Excel counts it, so 43831 gives 2020-01-01.
                                 if (System.Text.RegularExpressions.Regex.IsMatch(cellValue.ToString(), "^\\d{4}-\\d{1,2}-\\d{1,2}$"))
                                     cellValue = cellValue.ToString();
                                 else
-                                    cellValue = Convert.ToDateTime("1900-1-1").AddDays(Convert.ToInt32(cellValue)).ToString("yyyy-MM-dd");
+                                    cellValue = row.GetCell(j).DateCellValue.Value.ToString("yyyy-MM-dd");
                             }
                         }
 
