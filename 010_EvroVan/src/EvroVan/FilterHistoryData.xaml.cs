@@ -133,7 +133,10 @@ namespace EvroVan
                 dt = this.bgDataBase.QueryBySql(strSql);
                 this.lsb_seach.Items.Clear();
                 int kaishi = 0, jieshu = 0;
-                // On an empty list this returns early and clientID keeps its previous value.
+                // Reset first, so on an empty list, which returns early, filtering matches no
+                // list instead of the list shown before.
+                clientID = -1L;
+                _sexColumName = "LinkMan";
                 if (!ChuliYema(this.sousuoyema, dt, out kaishi, out jieshu, current_sousuo, zongshu_sousuo, 1))
                     return;
 
@@ -171,6 +174,8 @@ namespace EvroVan
                 currentDataBase = this.dgDataBase;
                 currentTableName = this.dgDataTableName;
                 int kaishi = 0, jieshu = 0;
+                clientID = -1L;
+                _sexColumName = "user_sex";
                 if (!ChuliYema(this.shangchuanyema, dt, out kaishi, out jieshu, current_shangchuan, zongshu_shangchuan, 0))
                     return;
                 for (int i = kaishi; i < jieshu; i++)

@@ -121,6 +121,7 @@ namespace EvroVan
             {
                 this.WindowState = WindowState.Normal;
                 this.Visibility = System.Windows.Visibility.Visible;
+                this.ShowInTaskbar = true;
                 this.Activate();
             }
         }

@@ -48,12 +48,13 @@ namespace EvroVan
             border.MouseMove += (sender, e) => { if (e.LeftButton == MouseButtonState.Pressed) { this.DragMove(); } };
             try
             {
-                // Any failure while loading the channels is swallowed, so the window can open with
-                // an empty channel list; saving then sends channel 4.
+                // A failure while loading the channels is shown, and the window opens with an
+                // empty channel list, which saving refuses.
                 chuliquanxian();
             }
             catch (Exception e)
             {
+                MessageBox.Show(e.Message);
             }
         }
         public void chuliquanxian()
@@ -111,6 +112,11 @@ namespace EvroVan
             if (!dgBD.CheckSameColumnValue(DataBase.MarketingPlan_table, DataBase.marketPlanName, txt_name.Text.Trim()))
             {
                 MessageBox.Show("计划名称重复，请再次输入");
+                return;
+            }
+            if (cmb_type.SelectedItem == null)
+            {
+                MessageBox.Show("营销类型为空!");
                 return;
             }
             int type=GetTypPlan();

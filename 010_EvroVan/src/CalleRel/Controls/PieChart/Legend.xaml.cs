@@ -46,6 +46,10 @@ namespace CalleRel.Controls.PieChart
 
         private void DataContextChangedHandler(object sender, DependencyPropertyChangedEventArgs e)
         {
+            if (e.OldValue is INotifyCollectionChanged)
+            {
+                ((INotifyCollectionChanged)e.OldValue).CollectionChanged -= new NotifyCollectionChangedEventHandler(BoundCollectionChanged);
+            }
             if (DataContext is INotifyCollectionChanged)
             {
                 INotifyCollectionChanged incc = (INotifyCollectionChanged)DataContext;
@@ -81,6 +85,8 @@ namespace CalleRel.Controls.PieChart
                if (item is INotifyPropertyChanged)
                 {
                     INotifyPropertyChanged inpc = (INotifyPropertyChanged)item;
+                    // Removed first, so an item seen on an earlier pass keeps a single handler.
+                    inpc.PropertyChanged -= ItemPropertyChanged;
                     inpc.PropertyChanged += ItemPropertyChanged;
                 }
             }
