@@ -469,7 +469,14 @@ namespace EvroVan
                         //开启一个新线程
                         th = new Thread(() =>
                         {
-                            SaveUserInfo();
+                            try
+                            {
+                                SaveUserInfo();
+                            }
+                            catch (Exception ex)
+                            {
+                                log.Error("保存用户信息失败" + ex.Message);//本地库不可用时照常进入程序
+                            }
                         });
                         //设置为后台线程
                         th.IsBackground = true;
