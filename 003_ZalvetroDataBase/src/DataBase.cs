@@ -665,9 +665,9 @@ namespace Zalvetro.DataBase
         */
         public bool Insert_table_new_new(List<string> sqls)
         {
+            OleDbConnection con = new OleDbConnection(_strConnection);
             try
             {
-                OleDbConnection con = new OleDbConnection(_strConnection);
                 con.Open();
 
                 //初始化事务
@@ -691,6 +691,8 @@ namespace Zalvetro.DataBase
             }
             catch(Exception er)
             {
+                // Closing the connection rolls back the open transaction.
+                con.Close();
                 return false;
             }
             

@@ -42,21 +42,23 @@ namespace Zalvetro.DataBase
             DataSet myset = new DataSet();
             DataTable table1 = new DataTable();
             //生成连接，并打开
-            OleDbConnection cn = new OleDbConnection(_excelConnection);
-            cn.Open();
+            using (OleDbConnection cn = new OleDbConnection(_excelConnection))
+            {
+                cn.Open();
 
-            DataTable dt = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+                DataTable dt = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
 
-            //取第一个表名
-            string sheetName = dt.Rows[0][2].ToString().Trim();
-            //构造sql语句，读取表格中所有数据
-            string sql = "select * from [" + sheetName + "]";
-            //读取，输出
-            OleDbCommand cmd = new OleDbCommand(sql, cn);
-            OleDbDataAdapter myadapter1 = new OleDbDataAdapter(sql, cn);
-            myadapter1.Fill(myset, sheetName);
-            table1 = myset.Tables[sheetName];
-            cn.Close();
+                //取第一个表名
+                string sheetName = dt.Rows[0][2].ToString().Trim();
+                //构造sql语句，读取表格中所有数据
+                string sql = "select * from [" + sheetName + "]";
+                //读取，输出
+                OleDbCommand cmd = new OleDbCommand(sql, cn);
+                OleDbDataAdapter myadapter1 = new OleDbDataAdapter(sql, cn);
+                myadapter1.Fill(myset, sheetName);
+                table1 = myset.Tables[sheetName];
+                cn.Close();
+            }
 
 
             return table1;
