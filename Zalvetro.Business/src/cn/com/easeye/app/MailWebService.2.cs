@@ -5,33 +5,33 @@ namespace Zalvetro.Business.cn.com.easeye.app {
 
     public partial class MailWebService : SoapHttpClientProtocol {
 
-        private AddUserCompletedEventHandler eg;
-        private UpdateUserCompletedEventHandler eh;
-        private ManageUserPointCompletedEventHandler ei;
-        private GetSumReportCompletedEventHandler ej;
-        private GetReportDetailCompletedEventHandler ek;
-        private GetReportMoreDetailCompletedEventHandler el;
-        private GetWebServiceSumReportCompletedEventHandler em;
-        private GetWebServiceReportDetailCompletedEventHandler en;
-        private GetMailReportDetailCompletedEventHandler eo;
-        private GetMailSumReportCompletedEventHandler ep;
-        private EY_ImportContactByGroupDetailedCompletedEventHandler eq;
-        private EY_SendMailListRequestCompletedEventHandler er;
-        private EY_GetSumReportCompletedEventHandler es;
-        private GetImportFailedRecordsCompletedEventHandler et;
-        private ValidateEmailCompletedEventHandler eu;
-        private GetGroupInfoByGroupNameCompletedEventHandler ev;
-        private GetMailContactInActionCompletedEventHandler ew;
-        private GetMailSenderStatusCompletedEventHandler ex;
-        private UpdateRecipientsStatusCompletedEventHandler ey;
-        private RemoveTemplateCompletedEventHandler ez;
-        private UpdateTemplateCompletedEventHandler fa;
-        private SendMailCompletedEventHandler fb;
-        private GetSmtpSendResultByEmailCompletedEventHandler fc;
-        private GetSmtpSendResultCompletedEventHandler fd;
-        private UploadAttachmentCompletedEventHandler fe;
-        private AttachmentQueryCompletedEventHandler ff;
-        private GetMailTopicsCompletedEventHandler fg;
+        private AddUserCompletedEventHandler addUserCompleted;
+        private UpdateUserCompletedEventHandler updateUserCompleted;
+        private ManageUserPointCompletedEventHandler manageUserPointCompleted;
+        private GetSumReportCompletedEventHandler getSumReportCompleted;
+        private GetReportDetailCompletedEventHandler getReportDetailCompleted;
+        private GetReportMoreDetailCompletedEventHandler getReportMoreDetailCompleted;
+        private GetWebServiceSumReportCompletedEventHandler getWebServiceSumReportCompleted;
+        private GetWebServiceReportDetailCompletedEventHandler getWebServiceReportDetailCompleted;
+        private GetMailReportDetailCompletedEventHandler getMailReportDetailCompleted;
+        private GetMailSumReportCompletedEventHandler getMailSumReportCompleted;
+        private EY_ImportContactByGroupDetailedCompletedEventHandler ey_ImportContactByGroupDetailedCompleted;
+        private EY_SendMailListRequestCompletedEventHandler ey_SendMailListRequestCompleted;
+        private EY_GetSumReportCompletedEventHandler ey_GetSumReportCompleted;
+        private GetImportFailedRecordsCompletedEventHandler getImportFailedRecordsCompleted;
+        private ValidateEmailCompletedEventHandler validateEmailCompleted;
+        private GetGroupInfoByGroupNameCompletedEventHandler getGroupInfoByGroupNameCompleted;
+        private GetMailContactInActionCompletedEventHandler getMailContactInActionCompleted;
+        private GetMailSenderStatusCompletedEventHandler getMailSenderStatusCompleted;
+        private UpdateRecipientsStatusCompletedEventHandler updateRecipientsStatusCompleted;
+        private RemoveTemplateCompletedEventHandler removeTemplateCompleted;
+        private UpdateTemplateCompletedEventHandler updateTemplateCompleted;
+        private SendMailCompletedEventHandler sendMailCompleted;
+        private GetSmtpSendResultByEmailCompletedEventHandler getSmtpSendResultByEmailCompleted;
+        private GetSmtpSendResultCompletedEventHandler getSmtpSendResultCompleted;
+        private UploadAttachmentCompletedEventHandler uploadAttachmentCompleted;
+        private AttachmentQueryCompletedEventHandler attachmentQueryCompleted;
+        private GetMailTopicsCompletedEventHandler getMailTopicsCompleted;
 
         /// <summary>
         /// Every event below pairs its add and remove with one field of its own. Both accessors
@@ -41,110 +41,110 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         public event AddUserCompletedEventHandler AddUserCompleted {
             // Adding the same handler twice registers it twice, so it runs twice each time the
             // field's list is invoked. Adding null leaves the list unchanged.
-            add { eg += value; }
+            add { addUserCompleted += value; }
             // Removal takes out the last matching registration only. Removing a handler that was
             // never added changes nothing.
-            remove { eg -= value; }
+            remove { addUserCompleted -= value; }
         }
 
         public event UpdateUserCompletedEventHandler UpdateUserCompleted {
-            add { eh += value; }
-            remove { eh -= value; }
+            add { updateUserCompleted += value; }
+            remove { updateUserCompleted -= value; }
         }
 
         public event ManageUserPointCompletedEventHandler ManageUserPointCompleted {
-            add { ei += value; }
-            remove { ei -= value; }
+            add { manageUserPointCompleted += value; }
+            remove { manageUserPointCompleted -= value; }
         }
 
         public event GetSumReportCompletedEventHandler GetSumReportCompleted {
-            add { ej += value; }
-            remove { ej -= value; }
+            add { getSumReportCompleted += value; }
+            remove { getSumReportCompleted -= value; }
         }
 
         public event GetReportDetailCompletedEventHandler GetReportDetailCompleted {
-            add { ek += value; }
-            remove { ek -= value; }
+            add { getReportDetailCompleted += value; }
+            remove { getReportDetailCompleted -= value; }
         }
 
         public event GetReportMoreDetailCompletedEventHandler GetReportMoreDetailCompleted {
-            add { el += value; }
-            remove { el -= value; }
+            add { getReportMoreDetailCompleted += value; }
+            remove { getReportMoreDetailCompleted -= value; }
         }
 
         public event GetWebServiceSumReportCompletedEventHandler GetWebServiceSumReportCompleted {
-            add { em += value; }
-            remove { em -= value; }
+            add { getWebServiceSumReportCompleted += value; }
+            remove { getWebServiceSumReportCompleted -= value; }
         }
 
         public event GetWebServiceReportDetailCompletedEventHandler GetWebServiceReportDetailCompleted {
-            add { en += value; }
-            remove { en -= value; }
+            add { getWebServiceReportDetailCompleted += value; }
+            remove { getWebServiceReportDetailCompleted -= value; }
         }
 
         public event GetMailReportDetailCompletedEventHandler GetMailReportDetailCompleted {
-            add { eo += value; }
-            remove { eo -= value; }
+            add { getMailReportDetailCompleted += value; }
+            remove { getMailReportDetailCompleted -= value; }
         }
 
         public event GetMailSumReportCompletedEventHandler GetMailSumReportCompleted {
-            add { ep += value; }
-            remove { ep -= value; }
+            add { getMailSumReportCompleted += value; }
+            remove { getMailSumReportCompleted -= value; }
         }
 
         public event EY_ImportContactByGroupDetailedCompletedEventHandler EY_ImportContactByGroupDetailedCompleted {
-            add { eq += value; }
-            remove { eq -= value; }
+            add { ey_ImportContactByGroupDetailedCompleted += value; }
+            remove { ey_ImportContactByGroupDetailedCompleted -= value; }
         }
 
         public event EY_SendMailListRequestCompletedEventHandler EY_SendMailListRequestCompleted {
-            add { er += value; }
-            remove { er -= value; }
+            add { ey_SendMailListRequestCompleted += value; }
+            remove { ey_SendMailListRequestCompleted -= value; }
         }
 
         public event EY_GetSumReportCompletedEventHandler EY_GetSumReportCompleted {
-            add { es += value; }
-            remove { es -= value; }
+            add { ey_GetSumReportCompleted += value; }
+            remove { ey_GetSumReportCompleted -= value; }
         }
 
         public event GetImportFailedRecordsCompletedEventHandler GetImportFailedRecordsCompleted {
-            add { et += value; }
-            remove { et -= value; }
+            add { getImportFailedRecordsCompleted += value; }
+            remove { getImportFailedRecordsCompleted -= value; }
         }
 
         public event ValidateEmailCompletedEventHandler ValidateEmailCompleted {
-            add { eu += value; }
-            remove { eu -= value; }
+            add { validateEmailCompleted += value; }
+            remove { validateEmailCompleted -= value; }
         }
 
         public event GetGroupInfoByGroupNameCompletedEventHandler GetGroupInfoByGroupNameCompleted {
-            add { ev += value; }
-            remove { ev -= value; }
+            add { getGroupInfoByGroupNameCompleted += value; }
+            remove { getGroupInfoByGroupNameCompleted -= value; }
         }
 
         public event GetMailContactInActionCompletedEventHandler GetMailContactInActionCompleted {
-            add { ew += value; }
-            remove { ew -= value; }
+            add { getMailContactInActionCompleted += value; }
+            remove { getMailContactInActionCompleted -= value; }
         }
 
         public event GetMailSenderStatusCompletedEventHandler GetMailSenderStatusCompleted {
-            add { ex += value; }
-            remove { ex -= value; }
+            add { getMailSenderStatusCompleted += value; }
+            remove { getMailSenderStatusCompleted -= value; }
         }
 
         public event UpdateRecipientsStatusCompletedEventHandler UpdateRecipientsStatusCompleted {
-            add { ey += value; }
-            remove { ey -= value; }
+            add { updateRecipientsStatusCompleted += value; }
+            remove { updateRecipientsStatusCompleted -= value; }
         }
 
         public event RemoveTemplateCompletedEventHandler RemoveTemplateCompleted {
-            add { ez += value; }
-            remove { ez -= value; }
+            add { removeTemplateCompleted += value; }
+            remove { removeTemplateCompleted -= value; }
         }
 
         public event UpdateTemplateCompletedEventHandler UpdateTemplateCompleted {
-            add { fa += value; }
-            remove { fa -= value; }
+            add { updateTemplateCompleted += value; }
+            remove { updateTemplateCompleted -= value; }
         }
 
         /// <summary>
@@ -152,33 +152,33 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         /// field here would mix two events' subscribers.
         /// </summary>
         public event SendMailCompletedEventHandler SendMailCompleted {
-            add { fb += value; }
-            remove { fb -= value; }
+            add { sendMailCompleted += value; }
+            remove { sendMailCompleted -= value; }
         }
 
         public event GetSmtpSendResultByEmailCompletedEventHandler GetSmtpSendResultByEmailCompleted {
-            add { fc += value; }
-            remove { fc -= value; }
+            add { getSmtpSendResultByEmailCompleted += value; }
+            remove { getSmtpSendResultByEmailCompleted -= value; }
         }
 
         public event GetSmtpSendResultCompletedEventHandler GetSmtpSendResultCompleted {
-            add { fd += value; }
-            remove { fd -= value; }
+            add { getSmtpSendResultCompleted += value; }
+            remove { getSmtpSendResultCompleted -= value; }
         }
 
         public event UploadAttachmentCompletedEventHandler UploadAttachmentCompleted {
-            add { fe += value; }
-            remove { fe -= value; }
+            add { uploadAttachmentCompleted += value; }
+            remove { uploadAttachmentCompleted -= value; }
         }
 
         public event AttachmentQueryCompletedEventHandler AttachmentQueryCompleted {
-            add { ff += value; }
-            remove { ff -= value; }
+            add { attachmentQueryCompleted += value; }
+            remove { attachmentQueryCompleted -= value; }
         }
 
         public event GetMailTopicsCompletedEventHandler GetMailTopicsCompleted {
-            add { fg += value; }
-            remove { fg -= value; }
+            add { getMailTopicsCompleted += value; }
+            remove { getMailTopicsCompleted -= value; }
         }
     }
 }

@@ -527,9 +527,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetWebServiceSumReportOperationCompleted(object arg) {
-            if ((this.em != null)) {
+            if ((this.getWebServiceSumReportCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.em(this, new GetWebServiceSumReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getWebServiceSumReportCompleted(this, new GetWebServiceSumReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

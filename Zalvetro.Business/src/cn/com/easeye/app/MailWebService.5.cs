@@ -64,11 +64,11 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         private void OnGetMailReportDetailOperationCompleted(object arg) {
             // If the checked field is null, the completion is dropped with nothing raised. Any
             // result and any error or cancellation from the call are then lost.
-            if ((this.eo != null)) {
+            if ((this.getMailReportDetailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are passed through instead of being thrown here. Whoever
                 // handles the completion must check them before using the result.
-                this.eo(this, new GetMailReportDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getMailReportDetailCompleted(this, new GetMailReportDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -107,9 +107,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetMailSumReportOperationCompleted(object arg) {
-            if ((this.ep != null)) {
+            if ((this.getMailSumReportCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ep(this, new GetMailSumReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getMailSumReportCompleted(this, new GetMailSumReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -147,9 +147,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnEY_ImportContactByGroupDetailedOperationCompleted(object arg) {
-            if ((this.eq != null)) {
+            if ((this.ey_ImportContactByGroupDetailedCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eq(this, new EY_ImportContactByGroupDetailedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ey_ImportContactByGroupDetailedCompleted(this, new EY_ImportContactByGroupDetailedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -182,9 +182,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnEY_SendMailListRequestOperationCompleted(object arg) {
-            if ((this.er != null)) {
+            if ((this.ey_SendMailListRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.er(this, new EY_SendMailListRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ey_SendMailListRequestCompleted(this, new EY_SendMailListRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -225,9 +225,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         
         private void OnEY_GetSumReportOperationCompleted(object arg) {
             // A null field here drops the report result with nothing raised.
-            if ((this.es != null)) {
+            if ((this.ey_GetSumReportCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.es(this, new EY_GetSumReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ey_GetSumReportCompleted(this, new EY_GetSumReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -261,9 +261,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetImportFailedRecordsOperationCompleted(object arg) {
-            if ((this.et != null)) {
+            if ((this.getImportFailedRecordsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.et(this, new GetImportFailedRecordsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getImportFailedRecordsCompleted(this, new GetImportFailedRecordsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -291,9 +291,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnValidateEmailOperationCompleted(object arg) {
-            if ((this.eu != null)) {
+            if ((this.validateEmailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eu(this, new ValidateEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.validateEmailCompleted(this, new ValidateEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -325,9 +325,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetGroupInfoByGroupNameOperationCompleted(object arg) {
-            if ((this.ev != null)) {
+            if ((this.getGroupInfoByGroupNameCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ev(this, new GetGroupInfoByGroupNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getGroupInfoByGroupNameCompleted(this, new GetGroupInfoByGroupNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -365,9 +365,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetMailContactInActionOperationCompleted(object arg) {
-            if ((this.ew != null)) {
+            if ((this.getMailContactInActionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ew(this, new GetMailContactInActionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getMailContactInActionCompleted(this, new GetMailContactInActionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -399,9 +399,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetMailSenderStatusOperationCompleted(object arg) {
-            if ((this.ex != null)) {
+            if ((this.getMailSenderStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ex(this, new GetMailSenderStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getMailSenderStatusCompleted(this, new GetMailSenderStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -437,9 +437,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         private void OnUpdateRecipientsStatusOperationCompleted(object arg) {
             // A null field here drops the update result with nothing raised, including any fault
             // returned by the service.
-            if ((this.ey != null)) {
+            if ((this.updateRecipientsStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ey(this, new UpdateRecipientsStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateRecipientsStatusCompleted(this, new UpdateRecipientsStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -468,9 +468,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnRemoveTemplateOperationCompleted(object arg) {
-            if ((this.ez != null)) {
+            if ((this.removeTemplateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ez(this, new RemoveTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeTemplateCompleted(this, new RemoveTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

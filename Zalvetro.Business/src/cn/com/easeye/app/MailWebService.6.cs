@@ -23,10 +23,10 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         /// a UI or ASP.NET context, the handler therefore runs there rather than on a pool thread.
         /// </summary>
         private void OnUpdateTemplateOperationCompleted(object arg) {
-            // When fa is null, the result, any error and the cancellation flag are all dropped
+            // When updateTemplateCompleted is null, the result, any error and the cancellation flag are all dropped
             // without notice. Nothing is rethrown, so a failed call with no handler leaves no
             // trace.
-            if ((this.fa != null)) {
+            if ((this.updateTemplateCompleted != null)) {
                 // The cast holds because InvokeAsync always completes with
                 // InvokeCompletedEventArgs. Error is set on failure and Cancelled on CancelAsync;
                 // Results is only meaningful when neither is set.
@@ -34,7 +34,7 @@ namespace Zalvetro.Business.cn.com.easeye.app {
                 // The raw Results array is handed to the typed args, which pick out the return
                 // value. Error, Cancelled and UserState are passed through unchanged, so the
                 // handler must check them before using the result.
-                this.fa(this, new UpdateTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateTemplateCompleted(this, new UpdateTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -79,12 +79,12 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         /// <summary>
-        /// If fb is null, the send result and any error are discarded.
+        /// If sendMailCompleted is null, the send result and any error are discarded.
         /// </summary>
         private void OnSendMailOperationCompleted(object arg) {
-            if ((this.fb != null)) {
+            if ((this.sendMailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fb(this, new SendMailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sendMailCompleted(this, new SendMailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -121,9 +121,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetSmtpSendResultByEmailOperationCompleted(object arg) {
-            if ((this.fc != null)) {
+            if ((this.getSmtpSendResultByEmailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fc(this, new GetSmtpSendResultByEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSmtpSendResultByEmailCompleted(this, new GetSmtpSendResultByEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -168,9 +168,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetSmtpSendResultOperationCompleted(object arg) {
-            if ((this.fd != null)) {
+            if ((this.getSmtpSendResultCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fd(this, new GetSmtpSendResultCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSmtpSendResultCompleted(this, new GetSmtpSendResultCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -208,9 +208,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnUploadAttachmentOperationCompleted(object arg) {
-            if ((this.fe != null)) {
+            if ((this.uploadAttachmentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fe(this, new UploadAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.uploadAttachmentCompleted(this, new UploadAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -242,9 +242,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnAttachmentQueryOperationCompleted(object arg) {
-            if ((this.ff != null)) {
+            if ((this.attachmentQueryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ff(this, new AttachmentQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.attachmentQueryCompleted(this, new AttachmentQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +274,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetMailTopicsOperationCompleted(object arg) {
-            if ((this.fg != null)) {
+            if ((this.getMailTopicsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fg(this, new GetMailTopicsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getMailTopicsCompleted(this, new GetMailTopicsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
