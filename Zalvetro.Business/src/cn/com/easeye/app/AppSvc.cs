@@ -19,9 +19,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnDeleteSenderOperationCompleted(object arg) {
-            if ((this.gc != null)) {
+            if ((this.deleteSenderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gc(this, new DeleteSenderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteSenderCompleted(this, new DeleteSenderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -55,9 +55,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetSMTPPlainReportOperationCompleted(object arg) {
-            if ((this.gd != null)) {
+            if ((this.getSMTPPlainReportCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gd(this, new GetSMTPPlainReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSMTPPlainReportCompleted(this, new GetSMTPPlainReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -101,9 +101,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetSMTPReportDetailOperationCompleted(object arg) {
-            if ((this.ge != null)) {
+            if ((this.getSMTPReportDetailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ge(this, new GetSMTPReportDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSMTPReportDetailCompleted(this, new GetSMTPReportDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -139,9 +139,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetSMTPBulkReportOperationCompleted(object arg) {
-            if ((this.gf != null)) {
+            if ((this.getSMTPBulkReportCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gf(this, new GetSMTPBulkReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSMTPBulkReportCompleted(this, new GetSMTPBulkReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -171,9 +171,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetContactListOperationCompleted(object arg) {
-            if ((this.gg != null)) {
+            if ((this.getContactListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gg(this, new GetContactListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getContactListCompleted(this, new GetContactListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -199,9 +199,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnDeleteUserOperationCompleted(object arg) {
-            if ((this.gh != null)) {
+            if ((this.deleteUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gh(this, new DeleteUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteUserCompleted(this, new DeleteUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -307,9 +307,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetMailTopicOperationCompleted(object arg) {
-            if ((this.fh != null)) {
+            if ((this.getMailTopicCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fh(this, new GetMailTopicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getMailTopicCompleted(this, new GetMailTopicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,9 +341,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnAddMailTopicOperationCompleted(object arg) {
-            if ((this.fi != null)) {
+            if ((this.addMailTopicCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fi(this, new AddMailTopicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addMailTopicCompleted(this, new AddMailTopicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -375,9 +375,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnModifyMailTopicOperationCompleted(object arg) {
-            if ((this.fj != null)) {
+            if ((this.modifyMailTopicCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fj(this, new ModifyMailTopicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.modifyMailTopicCompleted(this, new ModifyMailTopicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -409,9 +409,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnDeleteMailTopicOperationCompleted(object arg) {
-            if ((this.fk != null)) {
+            if ((this.deleteMailTopicCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fk(this, new DeleteMailTopicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteMailTopicCompleted(this, new DeleteMailTopicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -449,10 +449,10 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnUpdateRecipientsStatusExtOperationCompleted(object arg) {
-            // If fl is null, the detailed per-recipient outcome of an asynchronous update is lost.
-            if ((this.fl != null)) {
+            // If updateRecipientsStatusExtCompleted is null, the detailed per-recipient outcome of an asynchronous update is lost.
+            if ((this.updateRecipientsStatusExtCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fl(this, new UpdateRecipientsStatusExtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateRecipientsStatusExtCompleted(this, new UpdateRecipientsStatusExtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -488,9 +488,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnDeleteContactByGroupOperationCompleted(object arg) {
-            if ((this.fm != null)) {
+            if ((this.deleteContactByGroupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fm(this, new DeleteContactByGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteContactByGroupCompleted(this, new DeleteContactByGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -522,10 +522,10 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetAccountUserListOperationCompleted(object arg) {
-            // If fn is null, the user list from an asynchronous call is discarded.
-            if ((this.fn != null)) {
+            // If getAccountUserListCompleted is null, the user list from an asynchronous call is discarded.
+            if ((this.getAccountUserListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fn(this, new GetAccountUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAccountUserListCompleted(this, new GetAccountUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -31,14 +31,14 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         /// results, any error, the cancel flag and the userState given when the call started.
         /// </summary>
         private void OnAccountUserGetOperationCompleted(object arg) {
-            // When fo is null, the result of the finished call, including any error, is dropped
+            // When accountUserGetCompleted is null, the result of the finished call, including any error, is dropped
             // with no notice.
-            if ((this.fo != null)) {
+            if ((this.accountUserGetCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is passed on unchanged. When Error is set or Cancelled is true, the
                 // results may be absent, so readers of these args should check Error and Cancelled
                 // before using the result.
-                this.fo(this, new AccountUserGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.accountUserGetCompleted(this, new AccountUserGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -82,13 +82,13 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         /// <summary>
-        /// Same pattern as the AccountUserGet handler: when fp is null, nothing is raised and the
+        /// Same pattern as the AccountUserGet handler: when getTemplateListCompleted is null, nothing is raised and the
         /// result is lost.
         /// </summary>
         private void OnGetTemplateListOperationCompleted(object arg) {
-            if ((this.fp != null)) {
+            if ((this.getTemplateListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fp(this, new GetTemplateListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTemplateListCompleted(this, new GetTemplateListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -119,12 +119,12 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         /// <summary>
-        /// When fq is null, the finished call's result and any error go unseen.
+        /// When templateGetCompleted is null, the finished call's result and any error go unseen.
         /// </summary>
         private void OnTemplateGetOperationCompleted(object arg) {
-            if ((this.fq != null)) {
+            if ((this.templateGetCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fq(this, new TemplateGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.templateGetCompleted(this, new TemplateGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -167,12 +167,12 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         /// <summary>
-        /// When fr is null, the hard-bounce result is dropped.
+        /// When getTransMailHardBounceListCompleted is null, the hard-bounce result is dropped.
         /// </summary>
         private void OnGetTransMailHardBounceListOperationCompleted(object arg) {
-            if ((this.fr != null)) {
+            if ((this.getTransMailHardBounceListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fr(this, new GetTransMailHardBounceListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTransMailHardBounceListCompleted(this, new GetTransMailHardBounceListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -216,12 +216,12 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         /// <summary>
-        /// When fs is null, the spam-report result is dropped.
+        /// When getTransMailSpamReportsListCompleted is null, the spam-report result is dropped.
         /// </summary>
         private void OnGetTransMailSpamReportsListOperationCompleted(object arg) {
-            if ((this.fs != null)) {
+            if ((this.getTransMailSpamReportsListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fs(this, new GetTransMailSpamReportsListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTransMailSpamReportsListCompleted(this, new GetTransMailSpamReportsListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -250,12 +250,12 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         /// <summary>
-        /// When ft is null, the outcome of adding the group, including a failure, is not reported.
+        /// When addContactGroupCompleted is null, the outcome of adding the group, including a failure, is not reported.
         /// </summary>
         private void OnAddContactGroupOperationCompleted(object arg) {
-            if ((this.ft != null)) {
+            if ((this.addContactGroupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ft(this, new AddContactGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addContactGroupCompleted(this, new AddContactGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -287,12 +287,12 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         /// <summary>
-        /// When fu is null, the outcome of the delete is not reported.
+        /// When deleteContactGroupByGroupIdCompleted is null, the outcome of the delete is not reported.
         /// </summary>
         private void OnDeleteContactGroupByGroupIdOperationCompleted(object arg) {
-            if ((this.fu != null)) {
+            if ((this.deleteContactGroupByGroupIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fu(this, new DeleteContactGroupByGroupIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteContactGroupByGroupIdCompleted(this, new DeleteContactGroupByGroupIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -323,9 +323,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnUpdateContactGroupOperationCompleted(object arg) {
-            if ((this.fv != null)) {
+            if ((this.updateContactGroupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fv(this, new UpdateContactGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateContactGroupCompleted(this, new UpdateContactGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -359,9 +359,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetContactGroupListOperationCompleted(object arg) {
-            if ((this.fw != null)) {
+            if ((this.getContactGroupListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fw(this, new GetContactGroupListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getContactGroupListCompleted(this, new GetContactGroupListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -390,9 +390,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnAddProjectOperationCompleted(object arg) {
-            if ((this.fx != null)) {
+            if ((this.addProjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fx(this, new AddProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addProjectCompleted(this, new AddProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -423,12 +423,12 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         /// <summary>
-        /// When fy is null, the delete outcome, including any error, is dropped.
+        /// When deleteProjectCompleted is null, the delete outcome, including any error, is dropped.
         /// </summary>
         private void OnDeleteProjectOperationCompleted(object arg) {
-            if ((this.fy != null)) {
+            if ((this.deleteProjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fy(this, new DeleteProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteProjectCompleted(this, new DeleteProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -458,12 +458,12 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         /// <summary>
-        /// When fz is null, the outcome of this delete is dropped.
+        /// When deleteProjectAndListCompleted is null, the outcome of this delete is dropped.
         /// </summary>
         private void OnDeleteProjectAndListOperationCompleted(object arg) {
-            if ((this.fz != null)) {
+            if ((this.deleteProjectAndListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fz(this, new DeleteProjectAndListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteProjectAndListCompleted(this, new DeleteProjectAndListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -493,9 +493,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnUpdateProjectOperationCompleted(object arg) {
-            if ((this.ga != null)) {
+            if ((this.updateProjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ga(this, new UpdateProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateProjectCompleted(this, new UpdateProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -531,9 +531,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetProjectListOperationCompleted(object arg) {
-            if ((this.gb != null)) {
+            if ((this.getProjectListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gb(this, new GetProjectListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectListCompleted(this, new GetProjectListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
