@@ -237,9 +237,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetMailReportDetailExtOperationCompleted(object arg) {
-            if ((this.gi != null)) {
+            if ((this.getMailReportDetailExtCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gi(this, new GetMailReportDetailExtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getMailReportDetailExtCompleted(this, new GetMailReportDetailExtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -275,9 +275,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetWebServiceReportDetailExtOperationCompleted(object arg) {
-            if ((this.gj != null)) {
+            if ((this.getWebServiceReportDetailExtCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gj(this, new GetWebServiceReportDetailExtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getWebServiceReportDetailExtCompleted(this, new GetWebServiceReportDetailExtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -307,9 +307,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnImportListSentTagOperationCompleted(object arg) {
-            if ((this.gk != null)) {
+            if ((this.importListSentTagCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gk(this, new ImportListSentTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.importListSentTagCompleted(this, new ImportListSentTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -333,9 +333,9 @@ namespace Zalvetro.Business.cn.com.easeye.app {
         }
         
         private void OnGetSmtpQueueInfoOperationCompleted(object arg) {
-            if ((this.gl != null)) {
+            if ((this.getSmtpQueueInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gl(this, new GetSmtpQueueInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSmtpQueueInfoCompleted(this, new GetSmtpQueueInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -7,55 +7,55 @@ namespace Zalvetro.Business.cn.com.easeye.app {
     
     public partial class MailWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
-        private GetMailReportDetailExtCompletedEventHandler gi;
-        private GetWebServiceReportDetailExtCompletedEventHandler gj;
-        private ImportListSentTagCompletedEventHandler gk;
-        private GetSmtpQueueInfoCompletedEventHandler gl;
+        private GetMailReportDetailExtCompletedEventHandler getMailReportDetailExtCompleted;
+        private GetWebServiceReportDetailExtCompletedEventHandler getWebServiceReportDetailExtCompleted;
+        private ImportListSentTagCompletedEventHandler importListSentTagCompleted;
+        private GetSmtpQueueInfoCompletedEventHandler getSmtpQueueInfoCompleted;
         
         /// <remarks/>
         public event GetMailReportDetailExtCompletedEventHandler GetMailReportDetailExtCompleted {
-            // += builds a new multicast delegate in gi. Handlers run in the order they were added,
+            // += builds a new multicast delegate in getMailReportDetailExtCompleted. Handlers run in the order they were added,
             // and adding null leaves the list unchanged.
             add {
-                this.gi += value;
+                this.getMailReportDetailExtCompleted += value;
             }
             // -= removes the last matching subscription. Removing a handler that was never added
-            // leaves gi unchanged.
+            // leaves getMailReportDetailExtCompleted unchanged.
             remove {
-                this.gi -= value;
+                this.getMailReportDetailExtCompleted -= value;
             }
         }
         
         /// <remarks/>
         public event GetWebServiceReportDetailExtCompletedEventHandler GetWebServiceReportDetailExtCompleted {
-            // The add and remove rules of the accessor pair above apply here to gj.
+            // The add and remove rules of the accessor pair above apply here to getWebServiceReportDetailExtCompleted.
             add {
-                this.gj += value;
+                this.getWebServiceReportDetailExtCompleted += value;
             }
             remove {
-                this.gj -= value;
+                this.getWebServiceReportDetailExtCompleted -= value;
             }
         }
         
         /// <remarks/>
         public event ImportListSentTagCompletedEventHandler ImportListSentTagCompleted {
-            // The add and remove rules of the first accessor pair apply here to gk.
+            // The add and remove rules of the first accessor pair apply here to importListSentTagCompleted.
             add {
-                this.gk += value;
+                this.importListSentTagCompleted += value;
             }
             remove {
-                this.gk -= value;
+                this.importListSentTagCompleted -= value;
             }
         }
         
         /// <remarks/>
         public event GetSmtpQueueInfoCompletedEventHandler GetSmtpQueueInfoCompleted {
-            // The add and remove rules of the first accessor pair apply here to gl.
+            // The add and remove rules of the first accessor pair apply here to getSmtpQueueInfoCompleted.
             add {
-                this.gl += value;
+                this.getSmtpQueueInfoCompleted += value;
             }
             remove {
-                this.gl -= value;
+                this.getSmtpQueueInfoCompleted -= value;
             }
         }
         
