@@ -70,7 +70,7 @@ namespace Zalvetro.Business.PhoneReport {
         }
         
         /// <summary>
-        /// All voices the user uploaded, with their audit state (006 Phone_yylist).
+        /// All voices the user uploaded, with their audit state (ZalroVia's Phone_yylist).
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/getAllAuditVoiceByUserID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public zalvetro_AuditVoiceModel[] getAllAuditVoiceByUserID(int userID) {
@@ -80,7 +80,7 @@ namespace Zalvetro.Business.PhoneReport {
         }
         
         /// <summary>
-        /// All caller numbers of the user, with their audit state (006 Phone_wxlist).
+        /// All caller numbers of the user, with their audit state (ZalroVia's Phone_wxlist).
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/getAllAuditCallByUserID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public zalvetro_AuditCallModel[] getAllAuditCallByUserID(int userID) {
