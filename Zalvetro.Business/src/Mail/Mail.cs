@@ -534,8 +534,7 @@ namespace Zalvetro.Business.Mail
             // as booleans.
             template.IsBodyHtml = isHtml == true ? "1" : "0";
             // Stores the template under templateName, which singleSendMail then sends by name.
-            cn.com.easeye.app.EaseyeReturnDTO returnDTO = this._mailService.UpdateTemplate(this._easeyeUserAccountDTO, template);
-            return returnDTO;
+            return this._mailService.UpdateTemplate(this._easeyeUserAccountDTO, template);
         }
 
         /// <summary>

@@ -77,14 +77,13 @@ namespace Zalvetro.Business.User
             double.TryParse(dr["FAX_Cost"].ToString(), out fax_cost);
             double.TryParse(dr["SMS_Cost"].ToString(), out sms_cost);
             double.TryParse(dr["PHONE_Cost"].ToString(), out phone_cost);
-            UserInfo_ext userinfo_ext = new UserInfo_ext()
+            return new UserInfo_ext()
             {
                 EMAIL_Cost = email_cost,
                 FAX_Cost = fax_cost,
                 SMS_Cost = sms_cost,
                 PHONE_Cost = phone_cost
             };
-            return userinfo_ext;
         }
     }
 }
