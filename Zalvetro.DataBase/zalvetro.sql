@@ -441,7 +441,7 @@ INSERT INTO USER_Settings (BIRTHDAY_REMIND, HOLIDAT_REMIND, PLAN_REMIND, r1) VAL
 -- 备忘录
 CREATE TABLE Memorandum (ID AUTOINCREMENT PRIMARY KEY, AddTime DATETIME, reminderTime DATETIME, Content LONGTEXT, isLook TEXT(10), UpdateTime DATETIME, r1 TEXT(255));
 
--- 跟进计划（007 PlanMessage；列同 FollowUpPlanClass，contacts 是客户ID，时间为"日期 小时"文字）
+-- 跟进计划（PrilaLia 的 PlanMessage；列同 FollowUpPlanClass，contacts 是客户ID，时间为"日期 小时"文字）
 CREATE TABLE FollowUpPlan (ID AUTOINCREMENT PRIMARY KEY, contacts TEXT(50), planName TEXT(255), FollowPeople TEXT(255), task LONGTEXT, LastFollowUpTime TEXT(50), LastFollowUpTheWay TEXT(255), LastFollowUpResults LONGTEXT, mature TEXT(255), [type] TEXT(255), objection LONGTEXT, interest LONGTEXT, NextFollowUpPlace TEXT(255), NextFollowUpTime TEXT(50), Tel TEXT(255), EMAIL TEXT(255), FAX TEXT(255));
 
 -- 营销计划（DataBase.CreateMarketingPlan 的列，加上修改计划写的描述 r2）
