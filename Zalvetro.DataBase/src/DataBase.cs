@@ -377,9 +377,9 @@ namespace Zalvetro.DataBase
           
            
             //初始化命令
-            OleDbCommand trans = new OleDbCommand();
+            OleDbCommand cmd = new OleDbCommand();
             
-             trans.Connection = con; ;
+             cmd.Connection = con; ;
 
              int index = 0;
              List<DataRow> dele_rowarray = new List<DataRow>();
@@ -390,12 +390,12 @@ namespace Zalvetro.DataBase
                  string columns = list[0];
                  string values = list[1];
                  string sql = string.Format(" insert into {0}({1}) values({2}); ", upload_table, columns, values);
-                 trans.CommandText = sql;
+                 cmd.CommandText = sql;
                  try
                  {
-                     int parme = trans.ExecuteNonQuery();
+                     int affected = cmd.ExecuteNonQuery();
 
-                     if (parme == 1)//如果这条插入成功
+                     if (affected == 1)//如果这条插入成功
                      {
                          DataRow temp = tab.Rows[index];
                          dele_rowarray.Add(temp);
@@ -420,7 +420,7 @@ namespace Zalvetro.DataBase
              }
 
 
-             trans.Connection.Close();
+             cmd.Connection.Close();
             con.Close();
             return tab;
             
