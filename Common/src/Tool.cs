@@ -64,7 +64,7 @@ namespace Common
             if (flag  == NumberMode.Mode19)
             {
 
-                for (int pici = 0; pici < 19 - length_pici; pici++)
+                for (int pici = 0; pici < (int)NumberMode.Mode19 - length_pici; pici++)
                 {
                     pici_number = pici_number + "0";
                 }
@@ -74,7 +74,7 @@ namespace Common
 
             else   //为15位
             {
-                for (int pici = 0; pici < 15 - length_pici; pici++)
+                for (int pici = 0; pici < (int)NumberMode.Mode15 - length_pici; pici++)
                 {
                     pici_number = pici_number + "0";
                 }
