@@ -205,21 +205,21 @@ namespace Common
         public static bool CheckEmail(string strEmail)
         {
 
-            int i, m;
-            string c, strAT;
+            int i, len;
+            string strNoSpace, strAT;
             string strChar = "abcdefghijklmnopqrstuvwxyz_-.0123456789";
             bool blnEmail = false; //是否有不合法的数据
             //去除所有半角空格
-            c = strEmail.Replace(" ", "");
+            strNoSpace = strEmail.Replace(" ", "");
             //如果全是空格，则默认为合法
-            if (c == "" || c.Length == 0)
+            if (strNoSpace == "" || strNoSpace.Length == 0)
             {
                 blnEmail = false;
                 return (blnEmail);
             }
             else
             {
-                if (c.IndexOf("@") < 0)
+                if (strNoSpace.IndexOf("@") < 0)
                 {
                     blnEmail = true;
                     return (blnEmail);
@@ -227,16 +227,16 @@ namespace Common
                 else
                 {
 
-                    string[] strArrayAT = c.Split('@');
+                    string[] strArrayAT = strNoSpace.Split('@');
                     foreach (string s in strArrayAT)
                     {
-                        m = s.Length;
-                        if (m == 0)
+                        len = s.Length;
+                        if (len == 0)
                         {
                             blnEmail = true;
                             return blnEmail;
                         }
-                        for (i = 0; i < m; i++)
+                        for (i = 0; i < len; i++)
                         {
                             strAT = s.Substring(i, 1).ToLower();
                             if (strChar.IndexOf(strAT) < 0)
