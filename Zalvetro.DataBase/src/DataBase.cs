@@ -434,10 +434,8 @@ namespace Zalvetro.DataBase
        /// <returns></returns>
         public DataTable FillData(string historyID)
         {
-            DataTable bungdingTable = new DataTable();
             string sql = "select * from uploadData where searchId=?";
-            bungdingTable = QueryBySqlWithValue(sql, historyID);
-            return bungdingTable;
+            return QueryBySqlWithValue(sql, historyID);
         }
      
 
@@ -618,12 +616,10 @@ namespace Zalvetro.DataBase
         */
         public DataTable GetRecordName(string columnName,string tableName)
         {
-            DataTable namelist = new DataTable();
             string sql = string.Format("select {0} from {1}",columnName,tableName);
             try
             {
-                namelist = QueryBySql(sql);
-                return namelist;
+                return QueryBySql(sql);
             }
             catch(Exception er)
             {
@@ -762,8 +758,7 @@ namespace Zalvetro.DataBase
             
             string acountsql = string.Format("select {0} from {1} where {0}='{2}'", secondTable_ColumnName, secondTableName, idvalue);
             count_tab = QueryBySql(acountsql);
-            long acount = count_tab.Rows.Count;
-            return acount;
+            return count_tab.Rows.Count;
         }
 
         /**
@@ -915,7 +910,6 @@ namespace Zalvetro.DataBase
         */
         public DataTable DataFromUpload(string selectRecord)
         {
-            DataTable message_tab = new DataTable();
             string upsql1 = "select ID from historyRecord where historyRecord_Name=?";
             OleDbConnection con = new OleDbConnection(_strConnection);
             con.Open();
@@ -925,8 +919,7 @@ namespace Zalvetro.DataBase
             historyID = cmd.ExecuteScalar().ToString();
             con.Close();
             string upsql = string.Format("select * from uploadData where searchId='{0}'", historyID);
-            message_tab = QueryBySql(upsql);
-            return message_tab;
+            return QueryBySql(upsql);
         }
 
         /// <summary>
@@ -937,7 +930,6 @@ namespace Zalvetro.DataBase
         /// <returns></returns>
         public DataTable DataFromSearch(string selectRecord)
         {
-            DataTable message_tab = new DataTable();
             string upsql1 = "select id  from searchhistory where searchterm=?";
             OleDbConnection con = new OleDbConnection(_strConnection);
             con.Open();
@@ -947,8 +939,7 @@ namespace Zalvetro.DataBase
             historyID = cmd.ExecuteScalar().ToString();
             con.Close();
             string upsql = string.Format("select * from searchdata where searchId='{0}'", historyID);
-            message_tab = QueryBySql(upsql);
-            return message_tab;
+            return QueryBySql(upsql);
         }
 
         /**
