@@ -491,7 +491,6 @@ namespace Zalvetro.DataBase
                 }
             }
 
-            List<DataColumn> endremovelist = new List<DataColumn>();
             foreach (DataColumn col in em_removecolumn_list)
             {
                 uploadtab.Columns.Remove(col);

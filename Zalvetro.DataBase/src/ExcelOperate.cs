@@ -53,7 +53,6 @@ namespace Zalvetro.DataBase
                 //构造sql语句，读取表格中所有数据
                 string sql = "select * from [" + sheetName + "]";
                 //读取，输出
-                OleDbCommand cmd = new OleDbCommand(sql, cn);
                 OleDbDataAdapter myadapter1 = new OleDbDataAdapter(sql, cn);
                 myadapter1.Fill(myset, sheetName);
                 table1 = myset.Tables[sheetName];
