@@ -371,10 +371,10 @@ namespace EvroVan
         /// </summary>
         private void tree_level_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TreeView path = (TreeView)sender;
-            if (path.SelectedItem != null)
+            TreeView tree = (TreeView)sender;
+            if (tree.SelectedItem != null)
             {
-                LevelNodeItem leveItem = (LevelNodeItem)path.SelectedItem;
+                LevelNodeItem leveItem = (LevelNodeItem)tree.SelectedItem;
                 string Idstr = Convert.ToString(leveItem.leve);
                 if (_levelDataTable.Rows.Count > 0)
                 {

@@ -239,14 +239,14 @@ namespace EvroVan
                     // Pages are counted by rounding up. For example, 25 rows give 25 / 10 = 2 with
                     // a remainder of 5, so 3 pages; 20 rows give exactly 2. Since at least one row
                     // matched, pageSum is at least 1.
-                    int ltemved = currentList.Count / PageNumber;
+                    int fullPages = currentList.Count / PageNumber;
                     if (currentList.Count % PageNumber != 0)
                     {
-                        pageSum = ltemved + 1;
+                        pageSum = fullPages + 1;
                     }
                     else
                     {
-                        pageSum = ltemved;
+                        pageSum = fullPages;
                     }
                     sumCount = currentList.Count;
                     PageProcess();
