@@ -375,7 +375,7 @@ namespace EvroVan
             if (tree.SelectedItem != null)
             {
                 LevelNodeItem leveItem = (LevelNodeItem)tree.SelectedItem;
-                string Idstr = Convert.ToString(leveItem.leve);
+                string Idstr = leveItem.leve;
                 if (_levelDataTable.Rows.Count > 0)
                 {
                     //判断该节点下是否有子节点
@@ -718,8 +718,7 @@ namespace EvroVan
             for (int i = 0; i < data_client.Items.Count; i++)
             {
 
-                FrameworkElement element = data_client.Columns[1].GetCellContent(data_client.Items[i]);
-                CheckBox newCheckBox = ((CheckBox)element);
+                CheckBox newCheckBox = (CheckBox)data_client.Columns[1].GetCellContent(data_client.Items[i]);
                 if (newCheckBox.IsChecked == true)
                 {
                     //找到CheckBox对应的item
@@ -779,7 +778,7 @@ namespace EvroVan
                 LevelNodeItem item = (LevelNodeItem)tree_level.SelectedItem;
                 if (item != null)
                 {
-                    QueryClientInfo(Convert.ToString(item.leve));
+                    QueryClientInfo(item.leve);
                 }
             }
         }
@@ -1063,8 +1062,7 @@ namespace EvroVan
             }
             if (column.Header.ToString() == "选择")
             {
-                var obj = (FrameworkElement)column.GetCellContent(collColumn.Item);
-                var cb = (CheckBox)obj;
+                var cb = (CheckBox)column.GetCellContent(collColumn.Item);
                 cb.IsChecked = !cb.IsChecked;
             }
         }
@@ -1083,8 +1081,7 @@ namespace EvroVan
             string tempPlanName = "传真_";
             for (int i = 0; i < data_client.Items.Count; i++)
             {
-                FrameworkElement element = data_client.Columns[1].GetCellContent(data_client.Items[i]);
-                CheckBox newCheckBox = ((CheckBox)element);
+                CheckBox newCheckBox = (CheckBox)data_client.Columns[1].GetCellContent(data_client.Items[i]);
                 if (newCheckBox.IsChecked == true)
                 {
                     Client_crm_ItemInfo ci = (Client_crm_ItemInfo)data_client.Items[i];
@@ -1127,8 +1124,7 @@ namespace EvroVan
             string tempPlanName = "邮件_";
             for (int i = 0; i < data_client.Items.Count; i++)
             {
-                FrameworkElement element = data_client.Columns[1].GetCellContent(data_client.Items[i]);
-                CheckBox newCheckBox = ((CheckBox)element);
+                CheckBox newCheckBox = (CheckBox)data_client.Columns[1].GetCellContent(data_client.Items[i]);
                 if (newCheckBox.IsChecked == true)
                 {
                     Client_crm_ItemInfo ci = (Client_crm_ItemInfo)data_client.Items[i];

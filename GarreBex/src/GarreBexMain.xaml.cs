@@ -124,7 +124,7 @@ namespace EvroVan
         {
             var btn = (Image)sender;
             // Relies on every image having a Tag; the XAML sets "0" on each.
-            if (Convert.ToString(btn.Tag.ToString()) == "0")
+            if (btn.Tag.ToString() == "0")
             {
                 btn.Opacity = 0;
             }

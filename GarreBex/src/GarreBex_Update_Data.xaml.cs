@@ -135,7 +135,7 @@ namespace EvroVan
             // jindu.Maximum. For example, 3 of 8 rows gives 37.5, which Convert.ToInt32 rounds to
             // even: 38%. dataTB always has a row when the worker runs, so this never divides by
             // zero.
-            xianshijindu.Text = "当前进度为" + Convert.ToInt32(((double)jindu.Value / dataTB.Rows.Count) * 100) + "%";
+            xianshijindu.Text = "当前进度为" + Convert.ToInt32((jindu.Value / dataTB.Rows.Count) * 100) + "%";
         }
 
         private void worker_DoWork(object sender, DoWorkEventArgs e)
