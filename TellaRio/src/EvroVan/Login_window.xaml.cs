@@ -77,10 +77,10 @@ namespace EvroVan
         private DispatcherTimer dispatcherTimer = new DispatcherTimer();//创建一个窗体时间线
         public Login_window()
         {
-            Process[] m = Process.GetProcessesByName("Sales");
-            if (m.Length>0)
+            Process[] salesProcesses = Process.GetProcessesByName("Sales");
+            if (salesProcesses.Length>0)
             {
-                IntPtr i = m[0].Handle;
+                IntPtr handle = salesProcesses[0].Handle;
                MessageBox.Show("当前已经有程序在运行请关闭后再运行登陆", "登陆提醒", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 this.Close();
                 App.Current.Shutdown();
