@@ -107,8 +107,8 @@ namespace EvroVan
         public void SaveUserInfo()
         {
             log.Error("保存信息");//日志标记
-            string esc = AppDomain.CurrentDomain.BaseDirectory + "zalvetro.mdb";//找到数据库的路径
-            string ConnectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + esc;//连接字符串
+            string dbPath = AppDomain.CurrentDomain.BaseDirectory + "zalvetro.mdb";//找到数据库的路径
+            string ConnectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + dbPath;//连接字符串
             Zalvetro.DataBase.DataBase operateDB = new Zalvetro.DataBase.DataBase(ConnectionString);
            
             string str_searchsql=string.Format("select id from USER_INFO where userid='{0}'",user_ext.UserID);
@@ -129,10 +129,10 @@ namespace EvroVan
             }
             else//修改这条账户的信息
             {
-                int i = Convert.ToInt32(dt_n.Rows[0]["id"].ToString());//找到他的id出来
+                int id = Convert.ToInt32(dt_n.Rows[0]["id"].ToString());//找到他的id出来
                 string str_replace = "userid='{0}',userName='{1}',bg_name='{2}',EMAIL_Cost={3},FAX_Cost={4},PHONE_COST={5},SMS_COST={6},r1='{7}'";
                 str_replace = string.Format(str_replace, user_ext.UserID, dgName, dgName, user_ext.EMAIL_Cost, user_ext.FAX_Cost, user_ext.PHONE_Cost, user_ext.SMS_Cost, i_this);
-                string where = string.Format("id ={0}", i);
+                string where = string.Format("id ={0}", id);
                 operateDB.UpdateTable("USER_INFO", str_replace, where);
             }
         }
