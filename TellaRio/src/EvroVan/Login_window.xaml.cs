@@ -228,8 +228,8 @@ namespace EvroVan
                     user_ext.SMS_Cost = userrank.SMS;//获取短信的花费
                     try
                     {
-                        string dd= AppDomain.CurrentDomain.BaseDirectory;
-                        ProcessStartInfo startInfo = new ProcessStartInfo(dd + "Version.exe");
+                        string baseDir= AppDomain.CurrentDomain.BaseDirectory;
+                        ProcessStartInfo startInfo = new ProcessStartInfo(baseDir + "Version.exe");
                         startInfo.Arguments = string.Concat(user_ext.UserID, " ", user_ext.PassWord);
                         Process.Start(startInfo);
                         this.Close();
@@ -256,8 +256,8 @@ namespace EvroVan
                 dispatcherTimer.Stop();
                 lo.Close();
 
-                string dd = AppDomain.CurrentDomain.BaseDirectory;
-                ProcessStartInfo startInfo = new ProcessStartInfo(dd + "Version.exe");
+                string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+                ProcessStartInfo startInfo = new ProcessStartInfo(baseDir + "Version.exe");
                 startInfo.Arguments = string.Concat(user_ext.UserID, " ", user_ext.PassWord);
                 Process.Start(startInfo);
                 this.Close();
