@@ -166,7 +166,7 @@ namespace EvroVan
                 istrack = (string)fileinformation[0];
                 isAutoLogin = (string)fileinformation[1];
                 username = (string)fileinformation[2];
-                passward = (string)Common.Tool.Decode(enterkey, (string)fileinformation[3]);
+                passward = Common.Tool.Decode(enterkey, (string)fileinformation[3]);
 
                 int islogin = 0;//登陆的值
                 #region 登陆账户验证
