@@ -30,35 +30,35 @@ namespace EvroVan
 
 
 
-            string filename = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+            string salesFile = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 
-            filename = filename + @"\Sales.exe";
+            salesFile = salesFile + @"\Sales.exe";
 
             try
 
             {
 
-                string filename2 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+                string newVersionFile = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 
-                filename2 = filename2 + @"\Version_1.exe";
-
-
-
-                string filename3 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
-
-                filename3 = filename3 + @"\Version.exe";
+                newVersionFile = newVersionFile + @"\Version_1.exe";
 
 
 
-                string filename4 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+                string versionFile = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 
-                filename4 = filename4 + @"\progressBar_1.gif";
+                versionFile = versionFile + @"\Version.exe";
 
 
 
-                string filename5 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+                string newProgressBarFile = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 
-                filename5 = filename5 + @"\progressBar.gif";
+                newProgressBarFile = newProgressBarFile + @"\progressBar_1.gif";
+
+
+
+                string progressBarFile = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
+
+                progressBarFile = progressBarFile + @"\progressBar.gif";
 
 
 
@@ -66,25 +66,25 @@ namespace EvroVan
 
                 {
 
-                    if (File.Exists(filename2))
+                    if (File.Exists(newVersionFile))
 
                     {
 
-                        File.Delete(filename3);
+                        File.Delete(versionFile);
 
-                        File.Move(filename2, filename3);
+                        File.Move(newVersionFile, versionFile);
 
                     }
 
 
 
-                    if (File.Exists(filename4))
+                    if (File.Exists(newProgressBarFile))
 
                     {
 
-                        File.Delete(filename5);
+                        File.Delete(progressBarFile);
 
-                        File.Move(filename4, filename5);
+                        File.Move(newProgressBarFile, progressBarFile);
 
                     }
 
@@ -112,7 +112,7 @@ namespace EvroVan
 
                 {
 
-                    ProcessStartInfo transProcessStartInfo = new ProcessStartInfo(filename);
+                    ProcessStartInfo transProcessStartInfo = new ProcessStartInfo(salesFile);
 
                     transProcessStartInfo.Arguments = args[0] + " " + args[1];
 
@@ -122,7 +122,7 @@ namespace EvroVan
 
 
 
-                ProcessStartInfo ProcessStartInfo = new ProcessStartInfo(filename);
+                ProcessStartInfo ProcessStartInfo = new ProcessStartInfo(salesFile);
 
                 ProcessStartInfo.Arguments = args[0] + " " + args[1];
 
