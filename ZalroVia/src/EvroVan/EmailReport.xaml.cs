@@ -313,11 +313,10 @@ namespace EvroVan
                         {
                             foreach (string str in dic.Keys)
                             {
-                                string t = str;
-                                if (t.Equals(mailDetailInformation[j].Link))
+                                if (str.Equals(mailDetailInformation[j].Link))
                                 {
                                     panduan = 1;
-                                    dic[t] = dic[t] + mailDetailInformation[j].Times;
+                                    dic[str] = dic[str] + mailDetailInformation[j].Times;
                                     break;
                                 }
                             }
@@ -331,21 +330,20 @@ namespace EvroVan
                     }
                 }
                 int total = 0;
-                List<URLClickReport> listUrl1 = new List<URLClickReport>();
-                foreach (string str2 in dic.Keys)
+                List<URLClickReport> urlReports = new List<URLClickReport>();
+                foreach (string link in dic.Keys)
                 {
-                    string temp = str2;
                     URLClickReport model = new URLClickReport();
-                    model.URL_Report = temp;
-                    model.URL_Click = dic[temp].ToString();
-                    listUrl1.Add(model);
-                    total += dic[temp];
+                    model.URL_Report = link;
+                    model.URL_Click = dic[link].ToString();
+                    urlReports.Add(model);
+                    total += dic[link];
                 }
                 URLClickReport url = new URLClickReport();
                 url.URL_Report = "合计:";
                 url.URL_Click = total.ToString();
-                listUrl1.Add(url);
-                this.listURL = listUrl1;
+                urlReports.Add(url);
+                this.listURL = urlReports;
             }
             catch (Exception)
             {
@@ -471,13 +469,12 @@ namespace EvroVan
                 List<string> sentClickList = this.CheckDetail(totalPageNumbers, size, SentFlag.Sent_Click);
                 int clientTypeId = 2;
                 int planProcessId = 15;
-                foreach (string aString in sentClickList)
+                foreach (string email in sentClickList)
                 {
-                    string tempEmail = aString;
                     try
                     {
-                        this.emailRunBusiness.Insert_ClientInformation(this.plan_Name, tempEmail, clientTypeId, planProcessId);
-                        this.emailRunBusiness.Insert_Operate(this.plan_Name, tempEmail, this.planTheme, this.userID);
+                        this.emailRunBusiness.Insert_ClientInformation(this.plan_Name, email, clientTypeId, planProcessId);
+                        this.emailRunBusiness.Insert_Operate(this.plan_Name, email, this.planTheme, this.userID);
                     }
                     catch (Exception)
                     {
@@ -491,13 +488,12 @@ namespace EvroVan
                 List<string> sentClickList = this.CheckDetail(totalPageNumbers, size, SentFlag.Sent_Transmit);
                 int clientTypeId = 2;
                 int planProcessId = 0x10;
-                foreach (string aString in sentClickList)
+                foreach (string email in sentClickList)
                 {
-                    string tempEmail = aString;
                     try
                     {
-                        this.emailRunBusiness.Insert_ClientInformation(this.plan_Name, tempEmail, clientTypeId, planProcessId);
-                        this.emailRunBusiness.Insert_Operate(this.plan_Name, tempEmail, this.planTheme, this.userID);
+                        this.emailRunBusiness.Insert_ClientInformation(this.plan_Name, email, clientTypeId, planProcessId);
+                        this.emailRunBusiness.Insert_Operate(this.plan_Name, email, this.planTheme, this.userID);
                     }
                     catch (Exception)
                     {
@@ -511,13 +507,12 @@ namespace EvroVan
                 List<string> sentClickList = this.CheckDetail(totalPageNumbers, size, SentFlag.Sent_Open);
                 int clientTypeId = 2;
                 int planProcessId = 14;
-                foreach (string aString in sentClickList)
+                foreach (string email in sentClickList)
                 {
-                    string tempEmail = aString;
                     try
                     {
-                        this.emailRunBusiness.Insert_ClientInformation(this.plan_Name, tempEmail, clientTypeId, planProcessId);
-                        this.emailRunBusiness.Insert_Operate(this.plan_Name, tempEmail, this.planTheme, this.userID);
+                        this.emailRunBusiness.Insert_ClientInformation(this.plan_Name, email, clientTypeId, planProcessId);
+                        this.emailRunBusiness.Insert_Operate(this.plan_Name, email, this.planTheme, this.userID);
                     }
                     catch (Exception)
                     {
