@@ -455,7 +455,7 @@ namespace EvroVan
         }
 
         /// <summary>
-        /// Three passes: clickers with process 15, forwarders with 0x10 (16), openers with 14, all
+        /// Three passes: clickers with process 15, forwarders with 16, openers with 14, all
         /// with client type 2. Each email gets a client record and then an operation record unless it
         /// already has them, so a recipient in several groups is written once. The first failure ends all
         /// remaining inserts with a fixed message.
@@ -487,7 +487,7 @@ namespace EvroVan
                 int totalPageNumbers = this.GetPageNumbers(this.mail_transmit, size);
                 List<string> sentClickList = this.CheckDetail(totalPageNumbers, size, SentFlag.Sent_Transmit);
                 int clientTypeId = 2;
-                int planProcessId = 0x10;
+                int planProcessId = 16;
                 foreach (string email in sentClickList)
                 {
                     try
