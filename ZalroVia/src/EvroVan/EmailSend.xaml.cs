@@ -192,8 +192,8 @@ namespace EvroVan
                 dispatcherTimer.Stop();
                 // Assumes this control sits inside Border, Grid, UserControl, Border in that
                 // order. Any other nesting makes a cast throw.
-                Border border3 = (Border)this.Parent;
-                Grid grid = (Grid)border3.Parent;
+                Border parentBorder = (Border)this.Parent;
+                Grid grid = (Grid)parentBorder.Parent;
                 UserControl userControl = (UserControl)grid.Parent;
                 Border border = (Border)userControl.Parent;
                 border.Child = new Email_Run();
@@ -249,8 +249,8 @@ namespace EvroVan
 
         private void imageFax_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Border border3 = (Border)this.Parent;
-            Grid grid = (Grid)border3.Parent;
+            Border parentBorder = (Border)this.Parent;
+            Grid grid = (Grid)parentBorder.Parent;
             UserControl userControl = (UserControl)grid.Parent;
             Border border = (Border)userControl.Parent;
             border.Child = new Fax_Run();
@@ -282,8 +282,8 @@ namespace EvroVan
 
         private void imageReturnShub_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Border border3 = (Border)this.Parent;
-            Grid grid = (Grid)border3.Parent;
+            Border parentBorder = (Border)this.Parent;
+            Grid grid = (Grid)parentBorder.Parent;
             UserControl userControl = (UserControl)grid.Parent;
             Border border = (Border)userControl.Parent;
             border.Child = new Plan_Run();
