@@ -108,9 +108,8 @@ namespace EvroVan
                         {
                             foreach (string strMove in Move)
                             {
-                                string strMobil = strMove;
                                 string strMobilSub = sms_column_State.Mobile_Number.Substring(0, 3);
-                                if (strMobilSub.Equals(strMobil))
+                                if (strMobilSub.Equals(strMove))
                                 {
                                     isFind = 1;
                                     sms_column_State.NumberBelong = "中国移动";
@@ -124,9 +123,8 @@ namespace EvroVan
                         {
                             foreach (string strM in LianT)
                             {
-                                string strMob = strM;
                                 string strMobile = sms_column_State.Mobile_Number.Substring(0, 3);
-                                if (strMobile.Equals(strMob))
+                                if (strMobile.Equals(strM))
                                 {
                                     isFind = 2;
                                     sms_column_State.NumberBelong = "中国联通";
@@ -140,9 +138,8 @@ namespace EvroVan
                         {
                             foreach (string strD in DianX)
                             {
-                                string strdx = strD;
                                 string strDXmobile = sms_column_State.Mobile_Number.Substring(0, 3);
-                                if (strDXmobile.Equals(strdx))
+                                if (strDXmobile.Equals(strD))
                                 {
                                     sms_column_State.NumberBelong = "中国电信";
                                     break;
