@@ -24,10 +24,9 @@ namespace EvroVan
 
             string imageNew = uri + "dm直邮流程.png";
 
-            Image image1 = imageold;
-            image1.Width = 786;
-            image1.Height = 430;
-            image1.Source = new BitmapImage(new Uri(imageNew));
+            imageold.Width = 786;
+            imageold.Height = 430;
+            imageold.Source = new BitmapImage(new Uri(imageNew));
         }
         /// <summary>
         /// The title strip and button lie above the picture, so clicks on them don't close the
