@@ -20,14 +20,14 @@ namespace ZalroVia
         /// <summary>
         /// 0 gives 通过 and 1 gives 驳回. Any other value, including Unaudited's 2, gives 待审核.
         /// </summary>
-        public string getVal(int e)
+        public string getVal(int status)
         {
-            switch (e)
+            switch (status)
             {
-                case 0:
+                case (int)AuditStatus.Pass:
                     return "通过";
 
-                case 1:
+                case (int)AuditStatus.Reject:
                     return "驳回";
             }
             return "待审核";
