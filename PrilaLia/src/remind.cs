@@ -313,8 +313,7 @@ namespace EvroVan
             {
                 return false;
             }
-            bool result = db.UpdateTable(" Memorandum "," reminderTime ='"+SqlText(reminderTime)+"',Content ='"+SqlText(Content)+"',UpdateTime='"+SqlText(UpdateTime)+"' ,isLook ='"+SqlText(isLook)+"',r1 ='"+SqlText(name)+"'"," ID="+id);
-            return result;
+            return db.UpdateTable(" Memorandum "," reminderTime ='"+SqlText(reminderTime)+"',Content ='"+SqlText(Content)+"',UpdateTime='"+SqlText(UpdateTime)+"' ,isLook ='"+SqlText(isLook)+"',r1 ='"+SqlText(name)+"'"," ID="+id);
         }
 
         public bool UpdateIsLook(string id)
@@ -323,8 +322,7 @@ namespace EvroVan
             {
                 return false;
             }
-            bool result = db.UpdateTable(" Memorandum "," isLook='1' "," ID="+id);
-            return result;
+            return db.UpdateTable(" Memorandum "," isLook='1' "," ID="+id);
         }
 
         public bool DelectMemorandum(string id)
@@ -340,8 +338,7 @@ namespace EvroVan
         {
             DateTime now = DateTime.Now;
             string strToday = now.ToString("yyyy/MM/dd");
-            bool result = db.Insert_Table(" Memorandum "," AddTime,reminderTime,isLook,Content,r1","'"+strToday+"','"+SqlText(reminderTime)+"','1','"+SqlText(Content)+"','"+SqlText(name)+"'");
-            return result;  
+            return db.Insert_Table(" Memorandum "," AddTime,reminderTime,isLook,Content,r1","'"+strToday+"','"+SqlText(reminderTime)+"','1','"+SqlText(Content)+"','"+SqlText(name)+"'");
         }
 
         public int getRemindTime()
@@ -385,8 +382,7 @@ namespace EvroVan
         {
             string sql = "select MAX(ID) as Plan_ID from MarketingPlan";
             DataTable dt = db.QueryBySql(sql);
-            string Plan_ID = dt.Rows[0]["Plan_ID"].ToString();
-            return Plan_ID;
+            return dt.Rows[0]["Plan_ID"].ToString();
         }
         /// <summary>
         /// 获取营销方案提前提示消息
