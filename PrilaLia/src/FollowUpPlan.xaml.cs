@@ -287,9 +287,6 @@ namespace EvroVan
         /// <returns></returns>
         public FollowUpPlanClass getInterfacePlan()
         {
-            FollowUpPlanClass t;
-
-
             FollowUpPlanClass fu = new FollowUpPlanClass();
             fu.FollowPeople = FollowPeople.Text;
             fu.task = task.Text;
@@ -310,22 +307,18 @@ namespace EvroVan
             fu.EMAIL = string.Empty;
             fu.FAX = string.Empty;
 
-
-            t = fu;
-
-
             // In add mode the ID becomes the plan's contact. In view mode it identifies the plan
             // to update, and int.Parse throws if it is not numeric. Any other mode sets neither.
             if (markCode == 1)
             {
-                t.contacts = ID;
+                fu.contacts = ID;
             }
             else if (markCode == 0)
             {
-                t.ID = int.Parse(ID);
+                fu.ID = int.Parse(ID);
 
             }
-            return t;
+            return fu;
         }
 
 
