@@ -39,34 +39,34 @@ namespace EvroVan
                 }
 
                 //验证,输入的value值是否符合条件
-                bool f = true;
+                bool valid = true;
                 // Type codes: "0" is mobile phone, "2" e-mail and "3" fax; any other code fails
                 // the check.
                 switch (type)
                 {
                     case "0":
-                        f = Tool.IsMobilePhone(VALUE);
+                        valid = Tool.IsMobilePhone(VALUE);
                         break;
                     case "2":
                         // CheckEmail's result is negated here and in PlanFiltration; change both
                         // together.
-                        f = !Tool.CheckEmail(VALUE);
+                        valid = !Tool.CheckEmail(VALUE);
                         break;
                     case "3":
-                        f = Tool.CheckFax(VALUE);
+                        valid = Tool.CheckFax(VALUE);
                         break;
                     default:
-                        f = false;
+                        valid = false;
                         break;
                 }
 
-                if (!VALUE.Equals("") && VALUE.Length > 0 && f == true)
+                if (!VALUE.Equals("") && VALUE.Length > 0 && valid == true)
                 {
 
                     Get_This_User get = new Get_This_User();
 
                     //如果传过来的value值符合条件,那么根据未来的计划发送类型,选择不同的计划任务窗口运行
-                    if (f == true)
+                    if (valid == true)
                     {
                         // Flattened as key, value, key, value… in the dictionary's enumeration
                         // order.
@@ -119,22 +119,22 @@ namespace EvroVan
             int i = dic.Count;
             foreach (string key in dic.Keys)
             {
-                bool f = true;
+                bool valid = true;
                 switch (type)
                 {
                     case "0":
-                        f = Tool.IsMobilePhone(dic[key]);
+                        valid = Tool.IsMobilePhone(dic[key]);
                         break;
                     case "2":
-                        f = !Tool.CheckEmail(dic[key]);
+                        valid = !Tool.CheckEmail(dic[key]);
                         break;
                     case "3":
-                        f = Tool.CheckFax(dic[key]);
+                        valid = Tool.CheckFax(dic[key]);
                         break;
-                    default: f = false;
+                    default: valid = false;
                         break;
                 }
-                if ((dic[key].Equals("") || dic[key].Length <= 0) || f != true)
+                if ((dic[key].Equals("") || dic[key].Length <= 0) || valid != true)
                 {
                     i--;
                 }
