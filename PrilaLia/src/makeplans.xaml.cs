@@ -152,9 +152,9 @@ namespace EvroVan
             if (sp.PlanFiltration(type, dic))
             {
                 Zalvetro.Business.User.UserInfo_ext uiext = gtu.Get_UserInfo_ext();
-                bool flag = cpb.CreatePlan(Plan_Name.Text, type, dic, date1.ToString("yyyy/MM/dd"), date2.ToString("yyyy/MM/dd"), remarks.Text, uiext,0);
+                bool created = cpb.CreatePlan(Plan_Name.Text, type, dic, date1.ToString("yyyy/MM/dd"), date2.ToString("yyyy/MM/dd"), remarks.Text, uiext,0);
 
-                if (flag)
+                if (created)
                 {
                     MessageBox.Show("计划制定成功,请到执行计划界面执行计划", "消息提醒", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     this.Close();
