@@ -72,10 +72,10 @@ namespace EvroVan
         {
 
             // Looks up the contact by the ID field; the addUserID argument is not used.
-            DataTable d = pm.GetContactWay(ID);
-            if (d.Rows.Count > 0)
+            DataTable dt = pm.GetContactWay(ID);
+            if (dt.Rows.Count > 0)
             {                
-                contacts.Text = d.Rows[0]["User_name"].ToString();
+                contacts.Text = dt.Rows[0]["User_name"].ToString();
                 // Only the contact name is filled in. The rest of the form starts empty and
                 // editable, while the contact box stays disabled.
                 OpenOrClose(true);
