@@ -107,21 +107,21 @@ namespace EvroVan
                 DataTable dtSearchRecord = new DataTable();
                 DataTable dtUploadRecord = new DataTable();
 
-                dtSearchRecord = dg.GetRecordName("historyRecord_Name", "historyRecord");
-                dtUploadRecord = db.GetRecordName("searchterm", "searchhistory");
+                dtUploadRecord = dg.GetRecordName("historyRecord_Name", "historyRecord");
+                dtSearchRecord = db.GetRecordName("searchterm", "searchhistory");
 
-                if (dtSearchRecord != null && dtSearchRecord.Rows.Count > 0)
+                if (dtUploadRecord != null && dtUploadRecord.Rows.Count > 0)
                 {
-                    for (int i = 0; i < dtSearchRecord.Rows.Count; i++)
+                    for (int i = 0; i < dtUploadRecord.Rows.Count; i++)
                     {
                         // Every column of every row becomes a separate item. The first cell of the
                         // first row is the default selection.
-                        for (int j = 0; j < dtSearchRecord.Columns.Count; j++)
+                        for (int j = 0; j < dtUploadRecord.Columns.Count; j++)
                         {
-                            this.comboBoxDetailRecord.Items.Add(dtSearchRecord.Rows[i][dtSearchRecord.Columns[j].ToString()].ToString());
+                            this.comboBoxDetailRecord.Items.Add(dtUploadRecord.Rows[i][dtUploadRecord.Columns[j].ToString()].ToString());
                         }
                     }
-                    this.comboBoxDetailRecord.SelectedItem = dtSearchRecord.Rows[0][dtSearchRecord.Columns[0].ToString()].ToString();
+                    this.comboBoxDetailRecord.SelectedItem = dtUploadRecord.Rows[0][dtUploadRecord.Columns[0].ToString()].ToString();
                 }
             }
             catch (Exception ex)
@@ -186,28 +186,14 @@ namespace EvroVan
                 DataTable dtSearchRecord = new DataTable();
                 DataTable dtUploadRecord = new DataTable();
 
-                dtSearchRecord = dg.GetRecordName("historyRecord_Name", "historyRecord");
-                dtUploadRecord = db.GetRecordName("searchterm", "searchhistory");
+                dtUploadRecord = dg.GetRecordName("historyRecord_Name", "historyRecord");
+                dtSearchRecord = db.GetRecordName("searchterm", "searchhistory");
                 // The list is cleared first, so an empty or null table leaves nothing selected.
                 // The confirm handler then stops with an "empty target group" message.
                 this.comboBoxDetailRecord.Items.Clear();
                 // "来自上传" fills the list from dg's historyRecord table. "来自搜索" fills it from db's
                 // searchhistory table.
                 if (comboBoxRecordFrom.SelectedItem.ToString() == "来自上传")
-                {
-                    if (dtSearchRecord != null && dtSearchRecord.Rows.Count > 0)
-                    {
-                        for (int i = 0; i < dtSearchRecord.Rows.Count; i++)
-                        {
-                            for (int j = 0; j < dtSearchRecord.Columns.Count; j++)
-                            {
-                                this.comboBoxDetailRecord.Items.Add(dtSearchRecord.Rows[i][dtSearchRecord.Columns[j].ToString()].ToString());
-                            }
-                        }
-                        this.comboBoxDetailRecord.SelectedItem = dtSearchRecord.Rows[0][dtSearchRecord.Columns[0].ToString()].ToString();
-                    }
-                }
-                if (comboBoxRecordFrom.SelectedItem.ToString() == "来自搜索")
                 {
                     if (dtUploadRecord != null && dtUploadRecord.Rows.Count > 0)
                     {
@@ -219,6 +205,20 @@ namespace EvroVan
                             }
                         }
                         this.comboBoxDetailRecord.SelectedItem = dtUploadRecord.Rows[0][dtUploadRecord.Columns[0].ToString()].ToString();
+                    }
+                }
+                if (comboBoxRecordFrom.SelectedItem.ToString() == "来自搜索")
+                {
+                    if (dtSearchRecord != null && dtSearchRecord.Rows.Count > 0)
+                    {
+                        for (int i = 0; i < dtSearchRecord.Rows.Count; i++)
+                        {
+                            for (int j = 0; j < dtSearchRecord.Columns.Count; j++)
+                            {
+                                this.comboBoxDetailRecord.Items.Add(dtSearchRecord.Rows[i][dtSearchRecord.Columns[j].ToString()].ToString());
+                            }
+                        }
+                        this.comboBoxDetailRecord.SelectedItem = dtSearchRecord.Rows[0][dtSearchRecord.Columns[0].ToString()].ToString();
                     }
                 }
             }
