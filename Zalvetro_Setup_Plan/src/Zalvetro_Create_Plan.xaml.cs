@@ -406,8 +406,8 @@ namespace EvroVan
                         }
 
                         Info_col.FromGoal_Group = goal_group;
-                        Info_col.FromStart_Time = start_time.ToString();
-                        Info_col.FromEnd_Time = end_time.ToString();
+                        Info_col.FromStart_Time = start_time;
+                        Info_col.FromEnd_Time = end_time;
                         Info_col.FromPlan_Describe = plan_describe;
                         Info_col.FromCreat_Time = creatTime;
                         Info_col.FromAccount = account;
@@ -437,7 +437,7 @@ namespace EvroVan
                 dispatcherTimer.Start();
 
 
-                lo.Owner = (Window)this;
+                lo.Owner = this;
                 lo.ShowInTaskbar = false;
                 lo.ShowDialog();
             }
