@@ -334,7 +334,7 @@ namespace EvroVan
                     MessageBox.Show("营销类型为空!", "消息提醒", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                     return;
                 }
-                string choose1 = com_type.SelectedItem.ToString();
+                string chooseType = com_type.SelectedItem.ToString();
                 // Items in com_type are ComboBoxItem objects, whose ToString returns this type
                 // prefix plus the content, so the channel is matched on that full string rather
                 // than on the bare text.
@@ -343,11 +343,11 @@ namespace EvroVan
                 string market_type = string.Empty;
                 // The codes are 0 for SMS, 1 for phone and 2 for e-mail. Any other text, including
                 // an unexpected item, becomes 3, which is fax.
-                if (choose1.Equals(strType + "短信"))
+                if (chooseType.Equals(strType + "短信"))
                     market_type = "0";
-                else if (choose1.Equals(strType + "电话"))
+                else if (chooseType.Equals(strType + "电话"))
                     market_type = "1";
-                else if (choose1.Equals(strType + "邮件"))
+                else if (chooseType.Equals(strType + "邮件"))
                     market_type = "2";
                 else
                     market_type = "3";
