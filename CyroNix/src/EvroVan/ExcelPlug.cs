@@ -12,9 +12,9 @@ namespace EvroVan
     {
         /// <summary>
         /// Reads only the first sheet of an .xls workbook. Row 0 is the header, and columns are
-        /// named C1, C2 and so on. DateRowIndex holds 1-based column numbers.
+        /// named C1, C2 and so on. DateColumnIndex holds 1-based column numbers.
         /// </summary>
-        public static DataTable ReadExcel(string strFileName, int[] DateRowIndex)
+        public static DataTable ReadExcel(string strFileName, int[] DateColumnIndex)
         {
             try
             {
@@ -64,7 +64,7 @@ namespace EvroVan
                     {
                         object cellValue = row.GetCell(j);
                         //时间日期类型转换，空值统一转换为1900-01-01
-                        if (DateRowIndex != null && DateRowIndex.Length > 0 && DateRowIndex.Contains(j + 1))
+                        if (DateColumnIndex != null && DateColumnIndex.Length > 0 && DateColumnIndex.Contains(j + 1))
                         {
                             if (cellValue == null || cellValue.ToString() == "")
                             {
