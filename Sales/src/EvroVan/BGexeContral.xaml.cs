@@ -6,7 +6,7 @@ using System.Windows.Threading;
 namespace EvroVan
 {
     /// <summary>
-    /// DuogemainpageBefore.xaml 的交互逻辑
+    /// BGexeContral.xaml 的交互逻辑
     /// </summary>
     public partial class BGexeContral : UserControl
     {

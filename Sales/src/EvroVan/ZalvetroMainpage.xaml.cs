@@ -18,7 +18,7 @@ using Zalvetro.Business.ZalvetroService;
 namespace EvroVan
 {
     /// <summary>
-    /// DuogemainpageAfter.xaml 的交互逻辑
+    /// ZalvetroMainpage.xaml 的交互逻辑
     /// </summary>
     public partial class ZalvetroMainpage : UserControl
     {
