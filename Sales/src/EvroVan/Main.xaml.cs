@@ -338,7 +338,7 @@ namespace EvroVan
         /// Wired to TrayLeftMouseUp in the XAML, so a single left click on the tray icon restores
         /// the window.
         /// </summary>
-        private void MyNotifyIcon_TrayRightMouseUp(object sender, RoutedEventArgs e)
+        private void MyNotifyIcon_TrayLeftMouseUp(object sender, RoutedEventArgs e)
         {
             this.Show();
             this.ShowInTaskbar = true;
