@@ -31,7 +31,7 @@ namespace EvroVan
             this.InitializeComponent();
 
     
-            bb.Child = new ZalvetroMainpage();
+            borderContent.Child = new ZalvetroMainpage();
 
             // Together with Tag="1" in the XAML, this starts the home button as the selected one.
             btn_index.Opacity = 1;
@@ -47,31 +47,31 @@ namespace EvroVan
         }
         private void btn_search_Click(object sender, RoutedEventArgs e)
         {
-            bb.Child = OpenBGexe.GetBG();
+            borderContent.Child = OpenBGexe.GetBG();
         }
         private void btn_link_Click(object sender, RoutedEventArgs e)
         {
-            bb.Child = new Zalvetro_Upload();
+            borderContent.Child = new Zalvetro_Upload();
         }
         private void btn_asy_Click(object sender, RoutedEventArgs e)
         {
-            bb.Child = new Zalvetro_PlanCreateMain();
+            borderContent.Child = new Zalvetro_PlanCreateMain();
         }
         private void btn_index_Click(object sender, RoutedEventArgs e)
         {
-            bb.Child = new ZalvetroMainpage();
+            borderContent.Child = new ZalvetroMainpage();
         }
         private void btn_plan_Click(object sender, RoutedEventArgs e)
         {
-            bb.Child = new Zalvetro_Plan();
+            borderContent.Child = new Zalvetro_Plan();
         }
         private void btn_sell_Click(object sender, RoutedEventArgs e)
         {
-            bb.Child = new Phone_Main();
+            borderContent.Child = new Phone_Main();
         }
         private void btn_crm_Click(object sender, RoutedEventArgs e)
         {
-            bb.Child = new GarreBexMain();
+            borderContent.Child = new GarreBexMain();
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
