@@ -37,10 +37,10 @@ namespace EvroVan
         public ZalvetroMainpage()
         {
             InitializeComponent();
-            Image b = (Image)this.FindName("zhaokehu_txt");
+            Image firstCaption = (Image)this.FindName("zhaokehu_txt");
             ProcessNameMoney();
             // Lights the first caption so likesou_Click has a target before anything is hovered.
-            b.Opacity = 1;
+            firstCaption.Opacity = 1;
         }
 
         private void ProcessNameMoney()

@@ -139,15 +139,15 @@ namespace EvroVan
             }
 
             //获取当前用户 包含版本信息的 费率信息
-            Zalvetro.Business.ZalvetroService.UserTariff t = eservice.QueryRankInfo(data.Rows[0]["dg_user_name"].ToString(), Convert.ToInt64(data.Rows[0]["rank_id"].ToString()));
+            Zalvetro.Business.ZalvetroService.UserTariff tariff = eservice.QueryRankInfo(data.Rows[0]["dg_user_name"].ToString(), Convert.ToInt64(data.Rows[0]["rank_id"].ToString()));
 
             // The rates come from the tariff for the first user row; rank_id in that row must
             // parse as Int64 or Convert throws.
             UserInfo_ext userinfo = new UserInfo_ext();
-            userinfo.EMAIL_Cost = t.MAIL;
-            userinfo.FAX_Cost = t.FAX;
-            userinfo.PHONE_Cost = t.PHONE;
-            userinfo.SMS_Cost = t.SMS;
+            userinfo.EMAIL_Cost = tariff.MAIL;
+            userinfo.FAX_Cost = tariff.FAX;
+            userinfo.PHONE_Cost = tariff.PHONE;
+            userinfo.SMS_Cost = tariff.SMS;
             // A missing date is passed as an empty string, otherwise as DateTime text in the
             // current culture.
             string dateStart =date_start.SelectedDate.HasValue? date_start.SelectedDate.ToString():"";
