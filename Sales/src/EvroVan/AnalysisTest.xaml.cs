@@ -240,7 +240,7 @@ namespace EvroVan
         /// </summary>
         public void JobCount()
         {
-            DataTable keywordDT = GetKeysDataTableOfDB(2);
+            DataTable keywordDT = GetKeysDataTableOfDB((int)DataType.Job);
 
             Dictionary<string, string> keyDict = new Dictionary<string, string>();
             Dictionary<string, int> peopleCountDict = new Dictionary<string, int>();
@@ -292,7 +292,7 @@ namespace EvroVan
         /// </summary>
         public void DepartmentCount()
         {
-            DataTable keywordDT = GetKeysDataTableOfDB(1);
+            DataTable keywordDT = GetKeysDataTableOfDB((int)DataType.Depart);
 
             Dictionary<string, string> keyDict = new Dictionary<string, string>();
             Dictionary<string, int> peopleCountDict = new Dictionary<string, int>();
@@ -533,7 +533,7 @@ namespace EvroVan
         public void JobTypeCount()
         {
             string columName = "duty";
-            DataTable keywordDT =GetKeysDataTableOfDB(2);
+            DataTable keywordDT =GetKeysDataTableOfDB((int)DataType.Job);
             // The slice name is quoted into a DataTable.Select expression, so its single quotes
             // are doubled.
             DataRow[] dts = keywordDT.Select(string.Format("KEY_NAME = '{0}'", this.lab_Name.DataContext.ToString().Replace("'", "''")));
@@ -556,7 +556,7 @@ namespace EvroVan
         public void DepartmentTypeCount()
         {
             string columName = "duty";
-            DataTable keywordDT = GetKeysDataTableOfDB(1);
+            DataTable keywordDT = GetKeysDataTableOfDB((int)DataType.Depart);
             DataRow[] dts = keywordDT.Select(string.Format("KEY_NAME = '{0}'", this.lab_Name.DataContext.ToString().Replace("'", "''")));
             if (dts.Length == 0)
             {
@@ -609,12 +609,12 @@ namespace EvroVan
                     break;
                 case DataType.Depart:
                     {
-                        DisposeMessageTypeCount(FilterKeyWordFunc(CreateStrOfKeysTable(GetKeysDataTableOfDB(1)), columName),2);
+                        DisposeMessageTypeCount(FilterKeyWordFunc(CreateStrOfKeysTable(GetKeysDataTableOfDB((int)DataType.Depart)), columName),2);
                     }
                     break;
                 case DataType.Job:
                     {
-                        DisposeMessageTypeCount(FilterKeyWordFunc(CreateStrOfKeysTable(GetKeysDataTableOfDB(2)), columName),2);
+                        DisposeMessageTypeCount(FilterKeyWordFunc(CreateStrOfKeysTable(GetKeysDataTableOfDB((int)DataType.Job)), columName),2);
                     }
                     break;
             }
