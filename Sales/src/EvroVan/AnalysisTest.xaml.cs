@@ -284,8 +284,7 @@ namespace EvroVan
         public DataTable GetKeysDataTableOfDB(int typeID)
         {
             string sql = string.Format("select key_name , key_value from keywordDataList where key_type='{0}' ", typeID.ToString());
-            DataTable dt = dgDataBase.QueryBySql(sql);
-            return dt;
+            return dgDataBase.QueryBySql(sql);
         }
         /// <summary>
         /// 部门统计
@@ -364,8 +363,7 @@ namespace EvroVan
             }
             else
             {
-                string wordsStr = String.Format(" ( {0} like '%{1}%'  ) ", columName, keyArray[0]);
-                return wordsStr;
+                return String.Format(" ( {0} like '%{1}%'  ) ", columName, keyArray[0]);
             }
         }
         /// <summary>
@@ -724,9 +722,7 @@ namespace EvroVan
             {
                 searchID = ((HistoryDataSt)((ListBoxItem)selectedList.SelectedItem).Content).ID;
             }
-            string sql = string.Format("SELECT * from {0} where  Id  not in (select id  from {0} where  {1} ) and searchID='{2}'", currentTableName, fiterStr, searchID);
-
-            return sql;
+            return string.Format("SELECT * from {0} where  Id  not in (select id  from {0} where  {1} ) and searchID='{2}'", currentTableName, fiterStr, searchID);
         }
         #endregion
 

@@ -43,8 +43,7 @@ namespace EvroVan
             this.currentDataBase = new DataBase(ZalvetroSettings.BG_DBStr);
             // The keyword table is loaded before the combo boxes are filled because InitKeyOfBuMen
             // and InitKeyOfZhiWu filter it.
-            DataTable keyDt = dgDataBase.QueryBySql("select * from  keyworddatalist");
-            _tableKeys = keyDt;
+            _tableKeys = dgDataBase.QueryBySql("select * from  keyworddatalist");
             this.InitializeComponent();
             // Set after InitializeComponent, so later tab events compare against the search tab as
             // already shown.
@@ -289,8 +288,7 @@ namespace EvroVan
             {
                 // An empty keyWords gives like '%%', which matches every non-null value of the
                 // column.
-                string strMsg = $" ( {columName} like '%{strkeywords[0]}%'  ) ";
-                return strMsg;
+                return $" ( {columName} like '%{strkeywords[0]}%'  ) ";
             }
         }
 

@@ -76,8 +76,6 @@ namespace EvroVan
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            string strConn_BG = ZalvetroSettings.BG_DBStr;
-            string strConn_DG = ZalvetroSettings.DG_DBStr;
             border_rem.Child = new LabelMessage();
 
 

@@ -291,8 +291,7 @@ namespace EvroVan
             List<string> names = new List<string>() { "btn_index", "btn_search", "btn_link", "btn_asy", "btn_plan", "btn_sell", "btn_crm" };
             for (int i = 0; i < names.Count; i++)
             {
-                var element = window.FindName(names[i]);
-                var imgobj = (Image)element;
+                var imgobj = (Image)window.FindName(names[i]);
                 if (names[i].Equals(name))
                 {
                     // Tag "1" marks the selected top button and Tag "0" marks all the others.
