@@ -51,7 +51,7 @@ namespace EvroVan
                 // Any failure ends this run quietly, and the next tick starts over.
                 try
                 {
-                    string sql = string.Format("select Plan_Name from MarketingPlan  where Plan_Type='1' and Plan_State='1'");
+                    string sql = "select Plan_Name from MarketingPlan  where Plan_Type='1' and Plan_State='1'";
                     DataTable data = new DataTable();
                     data = dg.QueryBySql(sql);
                     if (data != null)

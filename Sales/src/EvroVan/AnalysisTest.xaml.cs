@@ -45,7 +45,7 @@ namespace EvroVan
             }
             catch (Exception ex)
             {
-                string str = "初始化加载分析异常内容为:" + ex.Message.ToString();
+                string str = "初始化加载分析异常内容为:" + ex.Message;
                 throw new Exception(str);
             }
         }

@@ -54,7 +54,7 @@ namespace EvroVan
             }
             catch (Exception ex)
             {
-                string str = "初始化加载分析异常内容为:" + ex.Message.ToString();
+                string str = "初始化加载分析异常内容为:" + ex.Message;
                 // Only the message text is carried into the new exception, with a prefix.
                 throw new Exception(str);
             }

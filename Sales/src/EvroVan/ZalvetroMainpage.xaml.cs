@@ -57,7 +57,7 @@ namespace EvroVan
                 {
                     txt_name.Text = dt.Rows[0]["DG_USER_NAME"].ToString();
                     // A stored balance of "12.5" shows as "12.50".
-                    txt_yue.Text = String.Format( "{0}",Convert.ToDouble(dt.Rows[0]["BALANCES"].ToString()).ToString("f2"));
+                    txt_yue.Text = Convert.ToDouble(dt.Rows[0]["BALANCES"].ToString()).ToString("f2");
                     long rank_id = Convert.ToInt64(dt.Rows[0]["RANK_ID"]);
                     userTar = qs.QueryRankInfo(dt.Rows[0]["DG_USER_NAME"].ToString(), rank_id);
                 }

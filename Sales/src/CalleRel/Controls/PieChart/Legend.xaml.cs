@@ -137,7 +137,7 @@ namespace CalleRel.Controls.PieChart
             string plan_type = Convert.ToString(im.ToolTip);
             // The image carries the plan data in Tag, the plan type in ToolTip and the numeric
             // dialog argument in its ZIndex.
-            Zalvetro_CreatePlan pm = new Zalvetro_CreatePlan((DataTable)im.Tag, Convert.ToInt32(Panel.GetZIndex(im)), plan_type);
+            Zalvetro_CreatePlan pm = new Zalvetro_CreatePlan((DataTable)im.Tag, Panel.GetZIndex(im), plan_type);
             if (pm.ShowDialog().HasValue)
             {
                 if (pm.SuccessClose)
