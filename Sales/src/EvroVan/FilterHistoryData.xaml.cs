@@ -144,9 +144,9 @@ namespace EvroVan
                 for (int i = kaishi; i < jieshu; i++)
                 {
                     ListBoxItem listBoxItem = new ListBoxItem();
-                    HistoryDataSt ctsSt = new HistoryDataSt { ID = Convert.ToInt64(dt.Rows[i]["id"].ToString()), Data_Name = dt.Rows[i][name].ToString() };
-                    listBoxItem.ToolTip = ctsSt;
-                    listBoxItem.Content = ctsSt;
+                    HistoryDataSt hds = new HistoryDataSt { ID = Convert.ToInt64(dt.Rows[i]["id"].ToString()), Data_Name = dt.Rows[i][name].ToString() };
+                    listBoxItem.ToolTip = hds;
+                    listBoxItem.Content = hds;
                     this.lsb_seach.Items.Add(listBoxItem);
                 }
                 if (lsb_seach.Items.Count > 0)
@@ -180,9 +180,9 @@ namespace EvroVan
                 for (int i = kaishi; i < jieshu; i++)
                 {
                     ListBoxItem listBoxItem = new ListBoxItem();
-                    HistoryDataSt ctsSt = new HistoryDataSt { ID = Convert.ToInt64(dt.Rows[i]["id"].ToString()), Data_Name = dt.Rows[i][name].ToString() };
-                    listBoxItem.ToolTip = ctsSt;
-                    listBoxItem.Content = ctsSt;
+                    HistoryDataSt hds = new HistoryDataSt { ID = Convert.ToInt64(dt.Rows[i]["id"].ToString()), Data_Name = dt.Rows[i][name].ToString() };
+                    listBoxItem.ToolTip = hds;
+                    listBoxItem.Content = hds;
                     this.lsb_upload.Items.Add(listBoxItem);
                 }
                 if (lsb_upload.Items.Count > 0)
