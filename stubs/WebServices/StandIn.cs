@@ -1,7 +1,7 @@
 // Stand-in for the web services whose real servers can't be had: the query service (sign-in,
 // tariffs, balances, cost checks), the e-mail platform, call audit, fax and the SMS SDK.
 // One HttpListener answers the operations the programs call, SOAP 1.1 document/literal as
-// 001's proxies send them, DataTable results as schema and diffgram. Sign-in takes the users of
+// Zalvetro.Business's proxies send them, DataTable results as schema and diffgram. Sign-in takes the users of
 // WebServiceStandIn.xml; every balance is 0, so cost checks refuse, unless a test's own call
 // (SetBalance) sets one. Mails, calls, faxes and SMS are taken in, never delivered; their
 // reports and statuses are computed from what was sent.

@@ -17,7 +17,7 @@ using Zalvetro.Business.Zalvetro_Plan;
 namespace Zalvetro.Tests
 {
     /// <summary>
-    /// 001's code of the jobs that call the web services, against the stand-in (stubs/WebServices)
+    /// Zalvetro.Business's code of the jobs that call the web services, against the stand-in (stubs/WebServices)
     /// started on the loopback address with its own data file; user 10001 "demo" is in it.
     /// </summary>
     [Collection("loopback services")]

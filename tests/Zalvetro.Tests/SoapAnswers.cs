@@ -14,7 +14,7 @@ using System.Xml.Serialization;
 namespace Zalvetro.Tests
 {
     /// <summary>
-    /// Points 001's service URL settings at this machine's loopback address, each with the path
+    /// Points Zalvetro.Business's service URL settings at this machine's loopback address, each with the path
     /// of its own default (under Mono a library's settings are not read from the test's config).
     /// </summary>
     static class ServiceUrls

@@ -10,7 +10,7 @@ using Zalvetro.Business.Singleness;
 namespace Zalvetro.Tests
 {
     /// <summary>
-    /// How 001 reads what the web services answer, against the test's own loopback server.
+    /// How Zalvetro.Business reads what the web services answer, against the test's own loopback server.
     /// </summary>
     [Collection("loopback services")]
     public class WebServiceTests
